@@ -703,6 +703,7 @@ namespace Norrivex
                 {//Controlla se c'è la licenza
                     if (!add_online_mode)
                     {
+                        Program.CloseSplash();
                         MessageBox.Show(Resources.errorOnline, "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         DataLayer.SetOfflineDB();
                         is_first = true;
@@ -770,7 +771,7 @@ namespace Norrivex
             text_surname.Text = datas.Rows[0]["COGNOME"].ToString();
             mail1.Text = datas.Rows[0]["EMAIL"].ToString();
             text_phone.Text = datas.Rows[0]["TELEFONO"].ToString();
-            comboCountry.SelectedIndex = Convert.ToInt32(datas.Rows[0]["PAESE"]) - 1;
+            comboCountry.SelectedIndex = Convert.ToBoolean(datas.Rows[0]["PAESE"]) ? 0 : 1;
             comboRegion.Text = datas.Rows[0]["REGIONE"].ToString();
             comboProvince.Text = datas.Rows[0]["PROVINCIA"].ToString();
             combo_business.Text = datas.Rows[0]["ATTIVITA"].ToString();
@@ -804,6 +805,8 @@ namespace Norrivex
         private void comboRegion_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboProvince.Items.Clear();
+            if (comboRegion.SelectedItem == null)
+                return;
             DataLayer dl = new DataLayer();
             DataTable res = dl.GetTableFromCmd("select provincia from province where regione = '" + comboRegion.SelectedItem.ToString().Replace("'", "''") + "'");
             foreach (DataRow row in res.Rows)
@@ -817,7 +820,7 @@ namespace Norrivex
             String surname = text_surname.Text;
             String email = mail1.Text;
             String phone = text_phone.Text;
-            String country = (comboCountry.SelectedIndex - 1).ToString();
+            String country = (comboCountry.SelectedIndex == 0).ToString();
             String region = comboRegion.Text;
             String province = comboProvince.Text;
             String business = combo_business.Text;
@@ -846,7 +849,7 @@ namespace Norrivex
             }
 
             string destMail = Environment.NewLine + Resources.destMailAddress + " " + mail1.Text;
-            ClsMailer mailer = new ClsMailer(Resources.subject, Resources.corpoMail + " " + psw, mail1.Text, "support@software-vendor.example");
+            clsMailer mailer = new clsMailer(mail1.Text, "support@software-vendor.example", Resources.subject, Resources.corpoMail + " " + psw);
             if (!mailer.SendEmail())
                 MessageBox.Show("Impossibile inviare a: " + mail1.Text + "- Contattare support@software-vendor.example", "", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             else

@@ -29,7 +29,7 @@ namespace Norrivex {
             string mail = mail1.Text + "@" + mail2.Text + "." + mail3.Text;
             this.Cursor = Cursors.WaitCursor;
 
-            if (!Utility.IsMail(mail1.Text, mail2.Text, mail3.Text)) {
+            if (!Utilita.IsMail(mail1.Text, mail2.Text, mail3.Text)) {
                 MessageBox.Show(Resources.mail_incorrect, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Cursor = Cursors.Default;
                 return;
@@ -61,7 +61,7 @@ namespace Norrivex {
                     MessageBox.Show(Resources.already_logged, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Cursor = Cursors.Default;
                     if (reg != null) {
-                        reg.Dispose();
+                        reg.Close();
                         reg = null;
                     }
                     this.Dispose();
@@ -115,7 +115,7 @@ namespace Norrivex {
                 this.Visible = false;
                 MessageBox.Show(Resources.welcome + " " + user["Nome"], "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 if (reg != null) {
-                    reg.Dispose();
+                    reg.Close();
                     reg = null;
                 }
 

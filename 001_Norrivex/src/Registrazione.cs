@@ -87,7 +87,7 @@ namespace Norrivex
             this.mail3.Text = this.mail3.Text.Trim();
             this.text_phone.Text = this.text_phone.Text.Trim();
             
-            if (!Utility.IsMail(this.mail1.Text, this.mail2.Text, this.mail3.Text))
+            if (!Utilita.IsMail(this.mail1.Text, this.mail2.Text, this.mail3.Text))
             {
                 MessageBox.Show(Properties.Resources.mail_incorrect, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 this.Cursor = Cursors.Default;
@@ -181,7 +181,7 @@ namespace Norrivex
 
             // The password is sent to the stored procedure and placed in the mail body. It is
             // never shown on screen.
-            string pwd = Utility.PasswordGenerator(false);
+            string pwd = Utilita.PasswordGenerator(false);
             // Names and values pair by position, 13 of each. Reorder both arrays together.
             string[] p1 = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password"};
             object[] p2 = { this.text_name.Text, this.text_surname.Text, eMailAddress, this.text_phone.Text, 
@@ -230,7 +230,7 @@ namespace Norrivex
             // The leading newline puts the address on its own line under the message.
             string destMailAdress = Environment.NewLine + Properties.Resources.destMailAddress +  " " + eMailAddress;
 
-            ClsMailer mailer = new ClsMailer(Properties.Resources.subject, Properties.Resources.corpoMail + " " + pwd, eMailAddress, "support@product.example");
+            clsMailer mailer = new clsMailer(eMailAddress, "support@product.example", Properties.Resources.subject, Properties.Resources.corpoMail + " " + pwd);
             if (!mailer.SendEmail())
 
             {
@@ -256,6 +256,8 @@ namespace Norrivex
         {
            // The list is cleared first so provinces of a previously chosen region do not remain.
            comboProvince.Items.Clear();
+            if (comboRegion.SelectedItem == null)
+                return;
             // retrieve provincie
             DataLayer FrmManag = new DataLayer();   // Instantiate data layer for the concrete data source
             DataTable dtRegion = FrmManag.GetTableFromCmd("select provincia from province where regione = '" + comboRegion.SelectedItem.ToString().Replace("'", "''") + "'");
@@ -285,9 +287,9 @@ namespace Norrivex
         /// <param name="e">Proprietà specifiche dell'evento</param>
         private void Registration_FormClosing(object sender, FormClosingEventArgs e)
         {
-            // Closing is confirmed only while no user name is stored. Any answer other than Yes
-            // cancels the close, and Yes sets form1.exit.
-            if (Properties.Settings.Default.UserName.Equals(String.Empty))
+            // Closing is confirmed only while the form is shown (Login closes it hidden) and no user
+            // name is stored. Any answer other than Yes cancels the close, and Yes sets form1.exit.
+            if (Visible && Properties.Settings.Default.UserName.Equals(String.Empty))
             {
                 DialogResult res = MessageBox.Show(Properties.Resources.close_registration, "", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (res != DialogResult.Yes)

@@ -107,8 +107,8 @@ namespace Norrivex
         return;
       }
       string destMessage = Environment.NewLine + Resources.destMailAddress + " " + email;
-      ClsMailer mailer = new ClsMailer(Resources.subject, Resources.corpoMail + " " + password,
-                                       email, "support@vendor.example");
+      clsMailer mailer = new clsMailer(email, "support@vendor.example",
+                                       Resources.subject, Resources.corpoMail + " " + password);
       if (!mailer.SendEmail()) {
         MessageBox.Show(Resources.errorMail + destMessage, "", MessageBoxButtons.OK, MessageBoxIcon.Error);
       }

@@ -706,7 +706,7 @@ public class DataLayer
         {
             // Releases the JRO COM object at once, so the engine does not keep a handle on the
             // file until the garbage collector runs.
-            if (jro != null)
+            if (jro != null && Marshal.IsComObject(jro))
                 Marshal.ReleaseComObject(jro);
             jro = null;
         }

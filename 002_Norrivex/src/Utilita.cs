@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 /// <summary>
@@ -56,5 +58,29 @@ public static class Utilita
     {
         // For example 180 degrees gives π.
         return gradi * Math.PI / 180;
+    }
+
+    /// <summary>
+    /// Controlla un indirizzo mail scritto in tre parti: locale@dominio.tld
+    /// </summary>
+    public static bool IsMail(string local, string domain, string tld)
+    {
+        return Regex.IsMatch(local, @"^[\w.%+-]+$") && Regex.IsMatch(domain, @"^[\w-]+(\.[\w-]+)*$") && Regex.IsMatch(tld, "^[A-Za-z]{2,}$");
+    }
+
+    /// <summary>
+    /// Nuova password casuale di 8 caratteri: minuscole e cifre, anche maiuscole se richiesto
+    /// </summary>
+    public static string PasswordGenerator(bool maiuscole)
+    {
+        string caratteri = "abcdefghijkmnpqrstuvwxyz23456789" + (maiuscole ? "ABCDEFGHJKLMNPQRSTUVWXYZ" : "");
+        byte[] casuali = new byte[8];
+        new RNGCryptoServiceProvider().GetBytes(casuali);
+        char[] password = new char[casuali.Length];
+        for (int i = 0; i < casuali.Length; i++)
+        {
+            password[i] = caratteri[casuali[i] % caratteri.Length];
+        }
+        return new string(password);
     }
 }

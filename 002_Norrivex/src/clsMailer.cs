@@ -34,8 +34,8 @@ class clsMailer
     /// <param name="body">Messaggio</param>
     public clsMailer(string to, string from, string subject,string body)
     {
-        mailData.SmtpServer = "smtp.mailhost.example"; // parametro snetto
-        mailData.SmtpPort = "25"; // parametro snetto
+        mailData.SmtpServer = Norrivex.Properties.Settings.Default.ServerMail;
+        mailData.SmtpPort = Norrivex.Properties.Settings.Default.PortaMail;
         mailData.SmtpUser = "mailer.user@mailhost.example"; // parametro snetto
         mailData.SmtpPwd = "YOUR_SMTP_PASSWORD"; // parametro snetto
         mailData.Subject = subject;

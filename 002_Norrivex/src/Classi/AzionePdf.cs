@@ -4,6 +4,7 @@ namespace Norrivex.Classi {
     /// </summary>
     public enum AzionePdf {
         Apri,
-        Stampa
+        Stampa,
+        Visualizza
     }
 }

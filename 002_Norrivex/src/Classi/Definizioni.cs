@@ -82,6 +82,7 @@ namespace Norrivex.Classi
         public static String home = "home";
         public static String calcolo = "calcolo";
         public static String impiantoREDI = "impiantoREDI";
+        public static String impiantoDRALENOR = "impiantoDRALENOR";
         public static String proprietà = "proprietà";
         public static String treeViewRami = "treeViewRami";
         public static String risultati = "risultati";

@@ -865,19 +865,19 @@ namespace Norrivex.Classi
                     phrase = new Phrase();
                     // A Phrase mixes fonts in one cell. Here the bold label is followed by the φ
                     // symbol in the symbol font.
-                    phrase.AddRange(new ArrayList { new Paragraph(AlgoResource.ALG_RES_STR__5, m_FontGrassetto), greco_phi });
+                    phrase.AddRange(new IElement[] { new Paragraph(AlgoResource.ALG_RES_STR__5, m_FontGrassetto), greco_phi });
                     cell = new PdfPCell(phrase);
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
 
                     phrase = new Phrase();
-                    phrase.AddRange(new ArrayList { new Paragraph(AlgoResource.ALG_RES_STR_REP_HYD__107, m_FontGrassetto), new Paragraph("g ", m_FontPedice) });
+                    phrase.AddRange(new IElement[] { new Paragraph(AlgoResource.ALG_RES_STR_REP_HYD__107, m_FontGrassetto), new Paragraph("g ", m_FontPedice) });
                     cell = new PdfPCell(phrase);
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
 
                     phrase = new Phrase();
-                    phrase.AddRange(new ArrayList { new Paragraph(AlgoResource.ALG_RES_STR__7 + " P ", m_FontGrassetto), new Paragraph("O ", m_FontPedice) });
+                    phrase.AddRange(new IElement[] { new Paragraph(AlgoResource.ALG_RES_STR__7 + " P ", m_FontGrassetto), new Paragraph("O ", m_FontPedice) });
                     cell = new PdfPCell(phrase);
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
@@ -923,13 +923,13 @@ namespace Norrivex.Classi
                     table.AddCell(cell);
 
                     phrase = new Phrase();
-                    phrase.AddRange(new ArrayList { new Paragraph(AlgoResource.ALG_RES_STR_REP_HYD__108, m_FontGrassetto), new Paragraph("nm ", m_FontPedice) });
+                    phrase.AddRange(new IElement[] { new Paragraph(AlgoResource.ALG_RES_STR_REP_HYD__108, m_FontGrassetto), new Paragraph("nm ", m_FontPedice) });
                     cell = new PdfPCell(phrase);
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
 
                     phrase = new Phrase();
-                    phrase.AddRange(new ArrayList { new Paragraph(AlgoResource.ALG_RES_STR_REP_HYD__109, m_FontGrassetto), new Paragraph("np ", m_FontPedice) });
+                    phrase.AddRange(new IElement[] { new Paragraph(AlgoResource.ALG_RES_STR_REP_HYD__109, m_FontGrassetto), new Paragraph("np ", m_FontPedice) });
                     cell = new PdfPCell(phrase);
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
@@ -990,7 +990,7 @@ namespace Norrivex.Classi
                     table.AddCell(cell);
 
                     phrase = new Phrase();
-                    phrase.AddRange(new ArrayList { new Paragraph(AlgoResource.ALG_RES_STR__28 + " Q", m_FontGrassetto), new Paragraph("np ", m_FontPedice) });
+                    phrase.AddRange(new IElement[] { new Paragraph(AlgoResource.ALG_RES_STR__28 + " Q", m_FontGrassetto), new Paragraph("np ", m_FontPedice) });
                     cell = new PdfPCell(phrase);
                     cell.HorizontalAlignment = Element.ALIGN_CENTER;
                     table.AddCell(cell);
@@ -1085,16 +1085,6 @@ namespace Norrivex.Classi
                             "superficiale dei terreni, immagazzinamento negli avvallamenti superficiali, formazione del velo idrico superficiale) e " +
                             "non contribuisce alla formazione del deflusso che arriva alla rete di drenaggio.", m_FontParagrafo);
                 m_document.Add(par);
-                // Two nearly identical phrases are added here, so the paragraph appears twice in
-                // the report.
-                phrase = new Phrase();
-                phrase.Add(new Paragraph("Il calcolo della pioggia netta o efficace cioè della quota parte che genera deflusso "
-                                        + "superficiale drenato dalla rete fognaria viene calcolato mediante la definizione del coefficiente di "
-                                        + "afflusso", m_FontParagrafo));
-                phrase.Add(greco_phi);
-                phrase.Add(new Paragraph("che rappresenta il rapporto tra il volume della pioggia netta ed il volume della pioggia totale. ", m_FontParagrafo));
-                m_document.Add(phrase);
-
                 phrase = new Phrase();
                 phrase.Add(new Paragraph("Il calcolo della pioggia netta o efficace cioè della quota parte che genera deflusso "
                                         + "superficiale drenato dalla rete fognaria viene calcolato mediante la definizione del coefficiente di "

@@ -201,9 +201,7 @@ namespace Norrivex.Classi
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             table.AddCell(cell);
 
-            // This row shows the PortataGrondaCapacitaProgetto column, while the downpipe flow row
-            // below shows PortataProgetto.
-            TestTable = new Paragraph(m_rete.Rows[0]["PortataGrondaCapacitaProgetto"].ToString(), m_FontNormale);
+            TestTable = new Paragraph(m_rete.Rows[0]["PortataProgetto"].ToString(), m_FontNormale);
             cell = new PdfPCell((Phrase)TestTable);
             cell.Padding = 5;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
@@ -263,7 +261,7 @@ namespace Norrivex.Classi
             cell.HorizontalAlignment = Element.ALIGN_CENTER;
             table.AddCell(cell);
 
-            TestTable = new Paragraph(m_rete.Rows[0]["PortataProgetto"].ToString(), m_FontNormale);
+            TestTable = new Paragraph(m_rete.Rows[0]["PortataGrondaCapacitaProgetto"].ToString(), m_FontNormale);
             cell = new PdfPCell((Phrase)TestTable);
             cell.Padding = 5;
             cell.HorizontalAlignment = Element.ALIGN_CENTER;

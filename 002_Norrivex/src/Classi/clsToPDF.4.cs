@@ -253,7 +253,7 @@ namespace Norrivex.Classi
             m_document.Add(_par(" "));
 
             // The embedded System.Drawing image is converted to a JPEG for the PDF.
-            iTextSharp.text.Image pic = iTextSharp.text.Image.GetInstance(Norrivex.Resources.AlgoResource.pluviali_1, System.Drawing.Imaging.ImageFormat.Jpeg);
+            iTextSharp.text.Image pic = iTextSharp.text.Image.GetInstance(ImmagineJpeg(Norrivex.Resources.AlgoResource.pluviali_1));
             // The image is drawn at 60% of its natural size. The second picture uses 55%.
             pic.ScalePercent(60F);
             m_document.Add(pic);
@@ -267,7 +267,7 @@ namespace Norrivex.Classi
             // The phrase is added directly so that "tot" appears as a subscript inside the running
             // sentence.
             m_document.Add(ph);
-            pic = iTextSharp.text.Image.GetInstance(Norrivex.Resources.AlgoResource.pluviali_2, System.Drawing.Imaging.ImageFormat.Jpeg);
+            pic = iTextSharp.text.Image.GetInstance(ImmagineJpeg(Norrivex.Resources.AlgoResource.pluviali_2));
             pic.ScalePercent(55F);
             m_document.Add(pic);
             m_document.Add(_par(" "));
@@ -335,6 +335,15 @@ namespace Norrivex.Classi
             // Set the horizontal alignment to centered.
             pdfcell.HorizontalAlignment = Element.ALIGN_CENTER;
             tableStatica.AddCell(pdfcell);
+        }
+
+        private static byte[] ImmagineJpeg(System.Drawing.Image immagine)
+        {
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                immagine.Save(ms, ImageFormat.Jpeg);
+                return ms.ToArray();
+            }
         }
         #endregion
     }

@@ -131,7 +131,7 @@ namespace Norrivex.Classi
 			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__95, "v", "-", m_rep_sta.F92);
 			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__96, "Qa", "kN/m2", m_rep_sta.F93);
 			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__97, "Qa", "kN/m2", m_rep_sta.F94);
-			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__97 + " ", "Pest", "kN/m2", m_rep_sta.F97);
+			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__98, "Pest", "kN/m2", m_rep_sta.F97);
 			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__99, "", "", m_rep_sta.F98);
 			Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__100, "", "", m_rep_sta.F99);
 			par = new Paragraph(Norrivex.Resources.AlgoResource.ALG_RES_STR__101, m_FontGrassetto);

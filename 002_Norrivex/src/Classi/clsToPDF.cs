@@ -103,13 +103,13 @@ namespace Norrivex.Classi
             // characters.
             iTextSharp.text.pdf.BaseFont baseFont = iTextSharp.text.pdf.BaseFont.CreateFont(BaseFont.SYMBOL, "Symbol", BaseFont.EMBEDDED);
             m_FontSymbol = new iTextSharp.text.Font(baseFont, 12, iTextSharp.text.Font.NORMAL);
-            m_FontTitoloParagrafo = FontFactory.GetFont(FontFactory.HELVETICA, 12, iTextSharp.text.Font.BOLD, new Color(54, 95, 145));
-            m_FontSottoTitoloParagrafo = FontFactory.GetFont(FontFactory.HELVETICA, 12, iTextSharp.text.Font.BOLD, new Color(151, 180, 216));
+            m_FontTitoloParagrafo = FontFactory.GetFont(FontFactory.HELVETICA, 12, iTextSharp.text.Font.BOLD, new BaseColor(54, 95, 145));
+            m_FontSottoTitoloParagrafo = FontFactory.GetFont(FontFactory.HELVETICA, 12, iTextSharp.text.Font.BOLD, new BaseColor(151, 180, 216));
 
-            m_FontParagrafo = FontFactory.GetFont(FontFactory.HELVETICA, 12, iTextSharp.text.Font.NORMAL, new Color(System.Drawing.Color.Black));
-            m_FontNormale = FontFactory.GetFont(FontFactory.HELVETICA, 10, iTextSharp.text.Font.NORMAL, new Color(System.Drawing.Color.Black));
-            m_FontGrassetto = FontFactory.GetFont(FontFactory.HELVETICA, 10, iTextSharp.text.Font.BOLD, new Color(System.Drawing.Color.Black));
-            m_FontPedice = FontFactory.GetFont(FontFactory.HELVETICA, 7, iTextSharp.text.Font.NORMAL, new Color(System.Drawing.Color.Black));
+            m_FontParagrafo = FontFactory.GetFont(FontFactory.HELVETICA, 12, iTextSharp.text.Font.NORMAL, new BaseColor(System.Drawing.Color.Black));
+            m_FontNormale = FontFactory.GetFont(FontFactory.HELVETICA, 10, iTextSharp.text.Font.NORMAL, new BaseColor(System.Drawing.Color.Black));
+            m_FontGrassetto = FontFactory.GetFont(FontFactory.HELVETICA, 10, iTextSharp.text.Font.BOLD, new BaseColor(System.Drawing.Color.Black));
+            m_FontPedice = FontFactory.GetFont(FontFactory.HELVETICA, 7, iTextSharp.text.Font.NORMAL, new BaseColor(System.Drawing.Color.Black));
             InviaPDF();
         }
 

@@ -62,6 +62,7 @@ namespace Norrivex.Classi
             // The report goes into Definizioni.pathDati under the name it was given. The same path
             // is written as raw bytes, then opened through OLE DB, then launched.
             string pathOutputXls = Path.Combine(Definizioni.pathDati, _reportName);
+            File.Delete(pathOutputXls);
             // Data Source is appended last, so the shared Excel connection settings need no path
             // of their own.
             myConnectionString = Definizioni.connectionExcel + ";Data Source=" + pathOutputXls;
@@ -650,10 +651,10 @@ namespace Norrivex.Classi
                     // the header of each language template have to stay in step.
                     excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__23] = row["nome"];
                     excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__20] = row["C_M"];
-                    excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__21] = row["ramo_scabrezza"];
+                    excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__21] = row["C_N"];
                     // Columns with fixed names (DN-De, Vr, Qr, h/D, vc) have the same header in
                     // every language template.
-                    excelRow["DN-De"] = row["C_L"];
+                    excelRow["DN-De"] = row["ramo_DiametroEsterno"];
                     excelRow["Vr"] = row["C_AB"];
                     excelRow["Qr"] = row["C_AA"];
                     excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__143] = row["C_C"];
@@ -676,8 +677,8 @@ namespace Norrivex.Classi
                         excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__24] = row["C_E"];
                         excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__15] = row["C_I"];
                         excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__20] = row["C_M"];
-                        excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__21] = row["ramo_scabrezza"];
-                        excelRow["DN-De"] = row["C_L"];
+                        excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__21] = row["C_N"];
+                        excelRow["DN-De"] = row["ramo_DiametroEsterno"];
                         excelRow["Vr"] = row["C_AB"];
                         excelRow["Qr"] = row["C_AA"];
                         excelRow["te"] = row["C_J"];
@@ -707,8 +708,8 @@ namespace Norrivex.Classi
                         excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__24] = row["C_E"];
                         excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__15] = row["C_I"];
                         excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__20] = row["C_M"];
-                        excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__21] = row["ramo_scabrezza"];
-                        excelRow["DN-De"] = row["C_L"];
+                        excelRow[Norrivex.Resources.AlgoResource.ALG_RES_STR__21] = row["C_N"];
+                        excelRow["DN-De"] = row["ramo_DiametroEsterno"];
                         excelRow["Vr"] = row["C_AB"];
                         excelRow["Qr"] = row["C_AA"];
                         excelRow["te"] = row["C_J"];
@@ -876,10 +877,8 @@ namespace Norrivex.Classi
 
             excelRow = excel.NewRow();
             excelRow[Norrivex.Resources.AlgoResource.parametro] = Norrivex.Resources.AlgoResource.Portata_gronda_progetto;
-            excelRow[Norrivex.Resources.AlgoResource.sigla] = Norrivex.Resources.AlgoResource.portata_progetto_simbolo;
+            excelRow[Norrivex.Resources.AlgoResource.sigla] = "QL";
             excelRow[Norrivex.Resources.AlgoResource.unita] = Norrivex.Resources.AlgoResource.unita_ls;
-            // The gutter's design capacity shares the design-flow symbol with the row above; only
-            // the label separates them.
             excelRow[Norrivex.Resources.AlgoResource.valore] = m_rete.Rows[0]["PortataGrondaCapacitaProgetto"];
             excel.Rows.Add(excelRow);
 
@@ -1019,12 +1018,10 @@ namespace Norrivex.Classi
             Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__111, "qs", "kN/m2", m_rep_sta.F59);
             Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__112, "cr", "N/cm3", m_rep_sta.F116);
             Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__113, "fc", "-", m_rep_sta.F117);
-            // In these four rows the symbol column holds a unit string and the unit column holds
-            // "kN", exactly as passed.
-            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__114, "kN/m2", "kN", m_rep_sta.F118);
-            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__115, "kN/m", "kN", m_rep_sta.F119);
-            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__116, "kN/m2", "kN", m_rep_sta.F120);
-            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__117, "kN/m", "kN", m_rep_sta.F121);
+            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__114, "rt", "kN", m_rep_sta.F118);
+            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__115, "Rt", "kN", m_rep_sta.F119);
+            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__116, "rt", "kN", m_rep_sta.F120);
+            Appendline(Norrivex.Resources.AlgoResource.ALG_RES_STR__117, "Rt", "kN", m_rep_sta.F121);
 
             // report_sta carries the template's sheet name as its TableName, which UpdateTableData
             // uses to address the sheet.
@@ -1037,9 +1034,7 @@ namespace Norrivex.Classi
         /// </summary>
         private void GeneraXlsPluvialiVerticali()
         {
-            // Downpipe report, also read from row 0 of m_rete. Here the "Q" row shows
-            // PortataGrondaCapacitaProgetto and the Qpl row shows PortataProgetto, the reverse of
-            // the field-to-row mapping in the gutter report.
+            // Downpipe report, also read from row 0 of m_rete.
             DataTable excel = GetTableData();
 
             DataRow excelRow = excel.NewRow();
@@ -1060,7 +1055,7 @@ namespace Norrivex.Classi
             excelRow[Norrivex.Resources.AlgoResource.parametro] = Norrivex.Resources.AlgoResource.portata_progetto;
             excelRow[Norrivex.Resources.AlgoResource.sigla] = "Q";
             excelRow[Norrivex.Resources.AlgoResource.unita] = Norrivex.Resources.AlgoResource.unita_ls;
-            excelRow[Norrivex.Resources.AlgoResource.valore] = m_rete.Rows[0]["PortataGrondaCapacitaProgetto"];
+            excelRow[Norrivex.Resources.AlgoResource.valore] = m_rete.Rows[0]["PortataProgetto"];
             excel.Rows.Add(excelRow);
 
             excelRow = excel.NewRow();
@@ -1076,7 +1071,7 @@ namespace Norrivex.Classi
             excelRow[Norrivex.Resources.AlgoResource.parametro] = Norrivex.Resources.AlgoResource.portata_pluviale;
             excelRow[Norrivex.Resources.AlgoResource.sigla] = "Qpl";
             excelRow[Norrivex.Resources.AlgoResource.unita] = Norrivex.Resources.AlgoResource.unita_ls;
-            excelRow[Norrivex.Resources.AlgoResource.valore] = m_rete.Rows[0]["PortataProgetto"];
+            excelRow[Norrivex.Resources.AlgoResource.valore] = m_rete.Rows[0]["PortataGrondaCapacitaProgetto"];
             excel.Rows.Add(excelRow);
             UpdateTableData(excel);
         }

@@ -731,11 +731,12 @@ namespace Norrivex.Controlli
                     OK = true;
                     RG_AI = RG_AG / 10.0;
 
-                    if (((RG_AE < RG_F) && (C_AQ > RG_F)))
+                    if (C_AQ > RG_AE)
                     {
                         RG_AH = (RG_T - RG_AB) / (C_AQ - RG_AE);
+                        double RG_AJ = RG_AE + (C_AP - RG_AB) / RG_AH;
                         RG_AH = (RG_AG - RG_AC) / (C_AQ - RG_AE);
-                        RG_AI = RG_AH * RG_F + RG_AC - RG_AH * RG_AE;
+                        RG_AI = (RG_AH * RG_AJ + RG_AC - RG_AH * RG_AE) / 10.0;
                     }
                 }
                 // Cleared on every attempt, so a branch for which no diameter passes keeps no
@@ -1391,7 +1392,7 @@ namespace Norrivex.Controlli
             sb.AppendLine(@"</html>");
             // The file name carries the time down to the second. The writer opens it in append
             // mode, so an existing file with the same name is extended rather than replaced.
-            string nomeFile = "RisultatiCalcolo_" + DateTime.Now.ToString("yy.MM.dd_hh.mm.ss") + ".htm";
+            string nomeFile = "RisultatiCalcolo_" + DateTime.Now.ToString("yy.MM.dd_HH.mm.ss") + ".htm";
             String pPath = System.IO.Path.Combine(Definizioni.pathDati, nomeFile);
             using (StreamWriter outfile = new StreamWriter(pPath, true))
             {

@@ -518,7 +518,7 @@ namespace Norrivex.Controlli
         private void Home_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             string path = Application.ExecutablePath.ToLower().Replace("norrivex.exe", "Manuale\\" + Classi.Definizioni.linguaCorrente + "\\home.htm");
-            Forms.FormHelp f = new Norrivex.Forms.FormHelp(path);
+            FormHelp f = new FormHelp(path);
             f.ShowDialog();
         }
         private void treeViewCatalogo_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
@@ -683,9 +683,7 @@ namespace Norrivex.Controlli
             CaricaNormative();
 
             //Catalogo
-            catalogo = dl.GetCatalogo(Classi.Definizioni.linguaCorrente);
-            treeViewCatalogo.SuspendLayout();
-            treeViewCatalogo.ResumeLayout();
+            CaricaDati2();
         }
 
         private void CaricaDati2()

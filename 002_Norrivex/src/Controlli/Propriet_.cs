@@ -289,6 +289,18 @@ namespace Norrivex.Controlli {
             rbReteBianca.CheckedChanged += new EventHandler(rbRete_CheckedChanged);
             rbReteNera.CheckedChanged += new EventHandler(rbRete_CheckedChanged);
             rbReteMista.CheckedChanged += new EventHandler(rbRete_CheckedChanged);
+            AccettaTestoVuoto(Controls);
+        }
+        /// <summary>
+        /// Una casella vuota vale DBNull, come nel binding di .NET; sotto Mono il testo vuoto non si
+        /// converte in numero e la validazione si blocca.
+        /// </summary>
+        private void AccettaTestoVuoto(Control.ControlCollection controlli) {
+            foreach (Control c in controlli) {
+                foreach (Binding b in c.DataBindings)
+                    b.Parse += (s, e) => { if ("".Equals(e.Value)) e.Value = DBNull.Value; };
+                AccettaTestoVuoto(c.Controls);
+            }
         }
         /// <summary>
         /// Selecting the network tab reloads the general row, so rwDati and tipo switch to the
@@ -437,12 +449,11 @@ namespace Norrivex.Controlli {
             form.ShowDialog();
         }
         /// <summary>
-        /// The dialog result is not checked. The form's current values are copied back however the
-        /// dialog was closed.
+        /// The form's values are copied back only when the dialog is closed with OK.
         /// </summary>
         private void llBuckling_Click(object sender, EventArgs e) {
             FormVerificaMarstonSpangler form = new FormVerificaMarstonSpangler(Program.main_.fileName, rwDati);
-            form.ShowDialog();
+            if (form.ShowDialog() != DialogResult.OK) return;
             // The bound text boxes are shown for a moment so that ValidateChildren below validates
             // them. Their bindings then copy the text into the branch row.
             tb_ST_DN.Visible = true;
@@ -562,6 +573,7 @@ namespace Norrivex.Controlli {
                         // The guid must be read before the row is deleted. This may be the same
                         // row deleted just below, and a deleted row cannot be read.
                         guid = rwCollegamento["GUID"].ToString();
+                        EliminaProdottiRamo(guid);
                         // tabella rami (nodidopo)
                         DataRow[] r = rami.Select("GUID = '" + guid + "'");
                         if (r.Length > 0) r[0].Delete();
@@ -581,6 +593,7 @@ namespace Norrivex.Controlli {
                 case "R":
                     // Deleting a branch leaves the nodes at both of its ends in place.
                     guid = rwDati["GUID"].ToString();
+                    EliminaProdottiRamo(guid);
                     // tabella rami (nodidopo)
                     DataRow[] p = rami.Select("GUID = '" + guid + "'");
                     if (p.Length > 0) p[0].Delete();
@@ -600,6 +613,15 @@ namespace Norrivex.Controlli {
             // row before anything reads it again. For any type other than N or R nothing is
             // removed, yet the document is flagged modified and true is returned.
             return true;
+        }
+        /// <summary>
+        /// I prodotti associati al ramo eliminato escono dalla distinta base.
+        /// </summary>
+        private void EliminaProdottiRamo(string guidRamo) {
+            DataLayer layer = new DataLayer(Program.main_.fileName);
+            DataTable prodotti = layer.GetProdottiAssociati(guidRamo, Definizioni.linguaCorrente);
+            foreach (DataRow rw in prodotti.Rows) rw.Delete();
+            layer.UpdateTableData(prodotti);
         }
         private void pbSalva_Click(object sender, EventArgs e) {
             Program.main_.SalvaDocumento();

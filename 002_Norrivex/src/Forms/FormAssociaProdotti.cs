@@ -67,7 +67,7 @@ namespace Norrivex.Forms
             if (quantita > 5)
                 rows[0]["quantita"] = quantita - 5;
             else
-                prodotti.Rows.Remove(rows[0]);
+                rows[0].Delete();
 
             CaricaProdotti();
         }
@@ -557,7 +557,7 @@ namespace Norrivex.Forms
             treeViewProdottiPresenti.Nodes.Clear();
 
             treeViewProdottiPresenti.SuspendLayout();
-            foreach (DataRow item in prodotti.Rows)
+            foreach (DataRow item in prodotti.Select())
             {
                 // nodi[0] is read without a length check, so every product linked to the branch
                 // must be in the catalogue tree. A row with quantita 3 shows as the catalogue text
@@ -648,7 +648,7 @@ namespace Norrivex.Forms
             if (quantita > 1)
                 rows[0]["quantita"] = quantita - 1;
             else
-                prodotti.Rows.Remove(rows[0]);
+                rows[0].Delete();
 
             CaricaProdotti();
         }
@@ -669,7 +669,7 @@ namespace Norrivex.Forms
             if (quantita > 10)
                 rows[0]["quantita"] = quantita - 10;
             else
-                prodotti.Rows.Remove(rows[0]);
+                rows[0].Delete();
 
             CaricaProdotti();
         }

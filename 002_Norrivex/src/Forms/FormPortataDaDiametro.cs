@@ -277,7 +277,7 @@ namespace Norrivex.Forms
                 // Diameter is in metres, so Q is in m³/s. Multiplying by 1000 gives l/s.
                 dPortataCalcolata = Q * 1000;
                 //velocita
-                dArea_prec = Q / Areads;
+                dVelocita = Q / Areads;
             }
 
             // Psi lies between the last two steps. Flow and velocity are computed at both heights
@@ -303,9 +303,8 @@ namespace Norrivex.Forms
 
                 double phy, disl, Areads, RH, Q, Portata, Vel;
 
-                // Unlike the previous step, the Acos argument here is rounded to two decimals. It
-                // stays within [-1, 1] because 0 ≤ dH ≤ 2r.
-                phy = 2 * Math.Acos(System.Math.Round((1 - dH / r), 2));
+                // The Acos argument stays within [-1, 1] because 0 ≤ dH ≤ 2r.
+                phy = 2 * Math.Acos(1 - dH / r);
 
                 disl = r * phy;
 

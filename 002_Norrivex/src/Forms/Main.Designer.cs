@@ -158,6 +158,19 @@ namespace Norrivex.Forms
             resources.ApplyResources(this.toolStripButtonHome, "toolStripButtonHome");
             this.toolStripButtonHome.Name = "toolStripButtonHome";
             // 
+            // toolStrip1
+            // 
+            this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.toolStripButtonHome,
+            this.toolStripButtonImpianto,
+            this.toolStripButtonPluviali,
+            this.toolStripButtonRisultati,
+            this.forumToolStripMenuItem,
+            this.wikiToolStripMenuItem,
+            this.tsLingua_new,
+            this.toolStripDropDownButton1});
+            this.toolStrip1.Name = "toolStrip1";
+            // 
             // toolStripButtonImpianto
             // 
             this.toolStripButtonImpianto.Image = global::Norrivex.Properties.Resources.applications_16;

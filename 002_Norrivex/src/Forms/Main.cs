@@ -90,6 +90,8 @@ namespace Norrivex.Forms
         public void LoadDLL()
         {
             this.GeneraNuovoDocumento();
+            DataLayer data_pluviali = new DataLayer(fileName);
+            StrutturaPluviali = data_pluviali.GetPluviali();
 
             this.toolStripButtonImpianto.Click += toolStripButtonImpianto_Click;
             this.toolStripButtonPluviali.Click += toolStripButtonPluviali_Click;
@@ -444,6 +446,7 @@ namespace Norrivex.Forms
             this.controlloVisibile = calcolo;
             this.Controls.Add(calcolo);
             calcolo.Dock = DockStyle.Fill;
+            calcolo.BringToFront();
             this.ResumeLayout(true);
 
             //Faccio aggiornare i dati generali
@@ -467,6 +470,7 @@ namespace Norrivex.Forms
             this.controlloVisibile = calcolo;
             this.Controls.Add(calcolo);
             calcolo.Dock = DockStyle.Fill;
+            calcolo.BringToFront();
             // The native part is created only after the control has been added and docked, and
             // before layout resumes. According to the comment above, this order avoids the crash.
             calcolo.impiantoDRALENOR.CreateControl1();
@@ -504,6 +508,7 @@ namespace Norrivex.Forms
                 home = new Home();
                 this.Controls.Add(home);
                 home.Dock = DockStyle.Fill;
+                home.BringToFront();
                 home.CaricaDati();
             }
             switch (Definizioni.linguaCorrente)
@@ -545,6 +550,7 @@ namespace Norrivex.Forms
             this.controlloVisibile = risultati;
             this.Controls.Add(risultati);
             risultati.Dock = DockStyle.Fill;
+            risultati.BringToFront();
             this.controlloVisibile.Focus();
             this.ResumeLayout(true);
         }
@@ -575,6 +581,7 @@ namespace Norrivex.Forms
             this.controlloVisibile = pluv;
             this.Controls.Add(pluv);
             pluv.Dock = DockStyle.Fill;
+            pluv.BringToFront();
 
             this.ResumeLayout(true);
             // Focus is set only after layout resumes, once the control is docked.

@@ -1,0 +1,6 @@
+namespace Norrivex.GestioneFile
+{
+    static class GestoreFile
+    {
+    }
+}

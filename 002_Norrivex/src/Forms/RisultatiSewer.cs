@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace Norrivex.Forms
+{
+    public partial class RisultatiSewer : Form
+    {
+        public RisultatiSewer()
+        {
+            InitializeComponent();
+        }
+    }
+}
