@@ -95,11 +95,6 @@ namespace Norrivex.Tests
                 throw new Exception(errore.Message, errore);
         }
 
-        private static string Testo(string chiave)
-        {
-            return (string)typeof(ExportDLL).Assembly.GetType("Norrivex.Resources.AlgoResource")
-                .GetProperty(chiave, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
 
         private static T Campo<T>(object o, string nome)
         {
@@ -184,7 +179,7 @@ namespace Norrivex.Tests
                 };
                 Apri("tbPortataAbitantiEquivalenti_Click");
 
-                Assert.Equal(new[] { Testo("ALG_RES_STR__120") }, messaggi);
+                Assert.Equal(new[] { TestUtil.Testo("ALG_RES_STR__120") }, messaggi);
                 double media = 1200 * D * 0.8 / 86400;
                 Assert.Equal(media, Convert.ToDouble(nodo["nodo_PortataNeraMedia"]), 3);
                 Assert.Equal(media * 3, Convert.ToDouble(nodo["nodo_portataAbitantiEquivalenti"]), 3);
@@ -212,7 +207,7 @@ namespace Norrivex.Tests
                 };
                 Apri("tbPortataUnitaScarico_Click");
 
-                Assert.Equal(new[] { Testo("ALG_RES_STR__120") }, messaggi);
+                Assert.Equal(new[] { TestUtil.Testo("ALG_RES_STR__120") }, messaggi);
                 Assert.Equal(K * 6, Convert.ToDouble(nodo["nodo_portataUnitaScarico"]), 3);
                 Assert.Equal(36, Convert.ToDouble(nodo["nodo_portataTotaleApparecchiIdrosnitari"]), 3);
                 Assert.Equal(K, Convert.ToDouble(nodo["nodo_CoefficenteFrequenza"]), 3);
@@ -237,7 +232,7 @@ namespace Norrivex.Tests
                 };
                 Apri("llCoefficenteDeflusso_Click");
 
-                Assert.Equal(new[] { Testo("ALG_RES_STR__120") }, messaggi);
+                Assert.Equal(new[] { TestUtil.Testo("ALG_RES_STR__120") }, messaggi);
                 Assert.Equal((0.9 * 0.2 + 0.2 * 0.6) / 0.8, double.Parse(Campo<TextBox>(proprieta, "tbCoefficenteDeflusso").Text), 3);
                 Assert.Equal(0.8, double.Parse(Campo<TextBox>(proprieta, "tbAreaSottesa").Text), 4);
             });
@@ -260,7 +255,7 @@ namespace Norrivex.Tests
                 };
                 Apri("llTempoIngressoRete_Click");
 
-                Assert.Equal(new[] { Testo("seleziona_tempo_ingressoRete") }, messaggi);
+                Assert.Equal(new[] { TestUtil.Testo("seleziona_tempo_ingressoRete") }, messaggi);
                 Assert.Equal(Convert.ToInt32(minuti).ToString(), Campo<TextBox>(proprieta, "tbTempoIngressoRete").Text);
             });
         }
@@ -327,10 +322,10 @@ namespace Norrivex.Tests
                 };
                 Apri("llDiametroDaPortata_Click");
 
-                Assert.Equal(new[] { Testo("portata_richiesta") }, messaggi);
-                Assert.StartsWith(string.Format(Testo("risultato_diametro_portata"), cat[1]["DiametroEsterno"]) + Environment.NewLine, risultato);
-                Assert.EndsWith(Testo("velocita_max_superata"), risultato);
-                Assert.Equal(Testo("risultato_non_possibile"), nessuno);
+                Assert.Equal(new[] { TestUtil.Testo("portata_richiesta") }, messaggi);
+                Assert.StartsWith(string.Format(TestUtil.Testo("risultato_diametro_portata"), cat[1]["DiametroEsterno"]) + Environment.NewLine, risultato);
+                Assert.EndsWith(TestUtil.Testo("velocita_max_superata"), risultato);
+                Assert.Equal(TestUtil.Testo("risultato_non_possibile"), nessuno);
             });
         }
 
@@ -372,7 +367,7 @@ namespace Norrivex.Tests
                 };
                 Apri("llBuckling_Click");
 
-                Assert.Equal(Testo("diametro_richiesto"), messaggi[0]);
+                Assert.Equal(TestUtil.Testo("diametro_richiesto"), messaggi[0]);
                 Assert.Equal(ramo["nome"].ToString(), rep.nome);
                 double Ka = Math.Pow(Math.Tan((45 - rep.F26 / 2) * Math.PI / 180), 2);
                 Assert.Equal(Ka, rep.F36, 6);
@@ -380,10 +375,10 @@ namespace Norrivex.Tests
                 Assert.Equal(rep.F40 + rep.F38 + rep.F45 + rep.F52 + rep.F61, rep.F70, 6);
                 Assert.Equal(100 * rep.F73 * rep.F70 / (rep.F6 / 1000) / (8 * rep.F12 + 0.061 * rep.F30), rep.F76, 6);
                 Assert.True(rep.F84 > rep.F76 && rep.F30 > 0 && rep.F51 > 0 && rep.F59 > 0 && rep.F38 > 0);
-                Assert.Equal(Testo(rep.F76 <= 5 ? "ALG_RES_STR__162" : "ALG_RES_STR__163"), rep.F78);
+                Assert.Equal(TestUtil.Testo(rep.F76 <= 5 ? "ALG_RES_STR__162" : "ALG_RES_STR__163"), rep.F78);
                 Assert.Contains(rep.F99, risultato);
                 Assert.IsType<Win32Exception>(pdf);
-                Assert.Contains(Testo("ALG_RES_STR__165"), messaggi);
+                Assert.Contains(TestUtil.Testo("ALG_RES_STR__165"), messaggi);
                 string pathPdf = Directory.GetFiles(Definizioni.pathDati, "VerificaStatica_*.pdf").OrderBy(File.GetLastWriteTime).Last();
                 iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pathPdf);
                 Assert.True(reader.NumberOfPages >= 3);
@@ -438,10 +433,10 @@ namespace Norrivex.Tests
                 };
                 Apri("linkRicoprimento_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
-                Assert.Equal(new[] { Testo("dislivello_richiesto") }, messaggi);
+                Assert.Equal(new[] { TestUtil.Testo("dislivello_richiesto") }, messaggi);
                 // fine ramo: 1,5 + 50·1% - 0,2 = 1,8 m, poi 1,5 + 0,5 - 1,2 = 0,8 m
-                Assert.Equal("L = 50 m, i = 1 %: " + 1.5 + " m / " + 1.8 + " m - " + Testo("ALG_RES_STR__162") + Environment.NewLine, ok);
-                Assert.Contains(0.8 + " m - " + Testo("ALG_RES_STR__163"), no);
+                Assert.Equal("L = 50 m, i = 1 %: " + 1.5 + " m / " + 1.8 + " m - " + TestUtil.Testo("ALG_RES_STR__162") + Environment.NewLine, ok);
+                Assert.Contains(0.8 + " m - " + TestUtil.Testo("ALG_RES_STR__163"), no);
             });
         }
 
@@ -464,14 +459,14 @@ namespace Norrivex.Tests
                 DataRow link = proprieta.rami.Select("guid = '" + ramo["guid"] + "'")[0];
                 string inizio = proprieta.rete.Select("guid = '" + link["codnodo"] + "'")[0]["nome"].ToString();
                 string fine = proprieta.rete.Select("guid = '" + link["coddopo"] + "'")[0]["nome"].ToString();
-                Assert.Equal(new[] { ramo["nome"] + "|" + inizio + "|" + fine + "|" + Testo("ALG_RES_STR__162") }, righe);
-                Assert.Equal(string.Format(Testo("totale_errori"), 0), totale);
+                Assert.Equal(new[] { ramo["nome"] + "|" + inizio + "|" + fine + "|" + TestUtil.Testo("ALG_RES_STR__162") }, righe);
+                Assert.Equal(string.Format(TestUtil.Testo("totale_errori"), 0), totale);
 
                 link["coddopo"] = "perso";
                 righe.Clear();
                 typeof(Calcolo).GetMethod("button1_Click", Privato).Invoke(calcolo, new object[] { calcolo, EventArgs.Empty });
-                Assert.Equal(new[] { ramo["nome"] + "|" + inizio + "|-|" + Testo("ALG_RES_STR__163") }, righe);
-                Assert.Equal(Testo("totale_errore"), totale);
+                Assert.Equal(new[] { ramo["nome"] + "|" + inizio + "|-|" + TestUtil.Testo("ALG_RES_STR__163") }, righe);
+                Assert.Equal(TestUtil.Testo("totale_errore"), totale);
             });
         }
     }

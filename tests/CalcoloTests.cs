@@ -40,11 +40,8 @@ namespace Norrivex.Tests
         /// </summary>
         private void ConModulo(Action corpo)
         {
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            TestUtil.Sta(() =>
             {
-                try
-                {
                 using (Form form = new Form { Width = 1200, Height = 800 })
                 using (Timer chiudiMessaggi = new Timer { Interval = 100 })
                 using (Timer chiudiRisultati = new Timer { Interval = 100 })
@@ -85,14 +82,7 @@ namespace Norrivex.Tests
                     try { corpo(); }
                     finally { new ExportDLL().Delete(); }
                 }
-                }
-                catch (Exception e) { errore = e; }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null)
-                throw new Exception(errore.Message, errore);
         }
 
         private DataRow Nodo(int indice, int riga, int colonna)

@@ -32,52 +32,37 @@ namespace Norrivex.Tests
 
         private void ConModulo(Action corpo, bool dbOnline = false, long idUtente = 1)
         {
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            TestUtil.Sta(() =>
             {
-                try
+                using (Form form = new Form { Width = 1200, Height = 800 })
+                using (Timer timer = new Timer { Interval = 100 })
                 {
-                    using (Form form = new Form { Width = 1200, Height = 800 })
-                    using (Timer timer = new Timer { Interval = 100 })
+                    Panel panel = new Panel { Dock = DockStyle.Fill };
+                    form.Controls.Add(panel);
+                    form.Show();
+                    new ExportDLL().Start(panel, "ITA", dbOnline, idUtente);
+                    Application.DoEvents();
+                    main = (Main)panel.Controls[0];
+                    proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
+                    impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
+                    HashSet<Form> viste = new HashSet<Form> { form };
+                    timer.Tick += (s, e) =>
                     {
-                        Panel panel = new Panel { Dock = DockStyle.Fill };
-                        form.Controls.Add(panel);
-                        form.Show();
-                        new ExportDLL().Start(panel, "ITA", dbOnline, idUtente);
-                        Application.DoEvents();
-                        main = (Main)panel.Controls[0];
-                        proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
-                        impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
-                        HashSet<Form> viste = new HashSet<Form> { form };
-                        timer.Tick += (s, e) =>
+                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && viste.Add(f)).ToArray())
                         {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && viste.Add(f)).ToArray())
-                            {
-                                FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
-                                finestre.Add(testo != null ? (string)testo.GetValue(f) : f.GetType().Name);
-                                try { risposte.Dequeue()(f); }
-                                catch { f.Close(); }
-                            }
-                        };
-                        timer.Start();
-                        try { corpo(); }
-                        finally { new ExportDLL().Delete(); }
-                    }
+                            FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
+                            finestre.Add(testo != null ? (string)testo.GetValue(f) : f.GetType().Name);
+                            try { risposte.Dequeue()(f); }
+                            catch { f.Close(); }
+                        }
+                    };
+                    timer.Start();
+                    try { corpo(); }
+                    finally { new ExportDLL().Delete(); }
                 }
-                catch (Exception e) { errore = e; }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null)
-                throw new Exception(errore.Message, errore);
         }
 
-        private static string Testo(string chiave)
-        {
-            return (string)typeof(ExportDLL).Assembly.GetType("Norrivex.Resources.AlgoResource")
-                .GetProperty(chiave, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
 
         private static Action<Form> Risposta(DialogResult risultato)
         {
@@ -136,7 +121,7 @@ namespace Norrivex.Tests
         private void Ramo(Point inizio, Point fine)
         {
             impianto.InserisciElemento(Trova<TreeView>(main, "treeViewRami").Nodes[0], inizio);
-            if (Stato() == Testo("InserimentoRamo"))
+            if (Stato() == TestUtil.Testo("InserimentoRamo"))
                 impianto.SelezionaPunto(fine);
         }
 
@@ -182,32 +167,32 @@ namespace Norrivex.Tests
                 Assert.Equal("tabPageNodo", Scheda());
 
                 Nodo(1, 1, 0);
-                Assert.Equal(Testo("SovrapposizioneElementi"), Stato());
+                Assert.Equal(TestUtil.Testo("SovrapposizioneElementi"), Stato());
                 Assert.Equal(3, proprieta.rete.Rows.Count);
 
                 Ramo(Cella(0, 3), Cella(1, 0));
-                Assert.Equal(Testo("SelezioneNodoInizialeErrata"), Stato());
+                Assert.Equal(TestUtil.Testo("SelezioneNodoInizialeErrata"), Stato());
                 Ramo(rec, inc);
-                Assert.Equal(Testo("nodoInizialeRecapito"), Stato());
+                Assert.Equal(TestUtil.Testo("nodoInizialeRecapito"), Stato());
                 Ramo(Cella(imm), Cella(1, 3));
-                Assert.Equal(Testo("SelezioneNodoFinaleErrata"), Stato());
+                Assert.Equal(TestUtil.Testo("SelezioneNodoFinaleErrata"), Stato());
                 Ramo(inc, imm);
-                Assert.Equal(Testo("NodoFinaleImmissione"), Stato());
+                Assert.Equal(TestUtil.Testo("NodoFinaleImmissione"), Stato());
                 Ramo(inc, Nodo(1, 1, 2));
-                Assert.Equal(Testo("NodoFinaleSuStessoLivello"), Stato());
+                Assert.Equal(TestUtil.Testo("NodoFinaleSuStessoLivello"), Stato());
                 Assert.Empty(proprieta.rami.Select());
 
                 DataRow ramo = Ramo(imm, inc);
-                Assert.Equal(Testo("HELP"), Stato());
+                Assert.Equal(TestUtil.Testo("HELP"), Stato());
                 Assert.Equal("AA-AB", ramo["Nome"]);
                 DataRow linea = proprieta.collegamenti.Select("GUID = '" + ramo["GUID"] + "'").Single();
                 Assert.Equal("0,0,1,0", string.Join(",", linea.ItemArray.Skip(1)));
                 Assert.Equal("tabPageRamo", Scheda());
 
                 Ramo(imm, rec);
-                Assert.Equal(Testo("UscitaNodoAssegnata"), Stato());
+                Assert.Equal(TestUtil.Testo("UscitaNodoAssegnata"), Stato());
                 Ramo(inc, imm);
-                Assert.Equal(Testo("RamoEsistente"), Stato());
+                Assert.Equal(TestUtil.Testo("RamoEsistente"), Stato());
                 Ramo(inc, rec);
                 Assert.Equal(2, proprieta.rami.Rows.Count);
 
@@ -296,7 +281,7 @@ namespace Norrivex.Tests
 
                 impianto.SelezionaElemento(r2);
                 Cestino("pbCestinoRamo");
-                Assert.Equal(Testo("ConfermaEliminazioneElemento") + " AB-AC", finestre.Last());
+                Assert.Equal(TestUtil.Testo("ConfermaEliminazioneElemento") + " AB-AC", finestre.Last());
                 Assert.Equal("tabPageRete", Scheda());
                 Assert.Equal("AA AA-AB AB AC", string.Join(" ", proprieta.rete.Select("", "Nome").Select(r => r["Nome"])));
                 Assert.Equal(r1["GUID"], proprieta.rami.Select().Single()["GUID"]);
@@ -396,7 +381,7 @@ namespace Norrivex.Tests
                 risposte.Enqueue(Risposta(DialogResult.No));
                 risposte.Enqueue(Percorso(primo));
                 Clic(Trova<Control>(proprieta, "pbApri"));
-                Assert.Equal(Testo("SalvataggioDocumentoModificato"), finestre[finestre.Count - 2]);
+                Assert.Equal(TestUtil.Testo("SalvataggioDocumentoModificato"), finestre[finestre.Count - 2]);
                 Assert.Equal(primo, main.fileAperto);
                 Assert.Equal("AA 0|AA-AB 60|AB 0", string.Join("|", proprieta.rete.Select("", "Nome").Select(r => r["Nome"] + " " + (r["ramo_lunghezza"] as float? ?? 0))));
                 Assert.Equal("0,0,1,0", string.Join(",", proprieta.collegamenti.Rows.Cast<DataRow>().Single().ItemArray.Skip(1)));
@@ -418,7 +403,7 @@ namespace Norrivex.Tests
                 risposte.Enqueue(Risposta(DialogResult.Yes));
                 risposte.Enqueue(Percorso(percorso));
                 new ExportDLL().DoYouSave();
-                Assert.Equal(Testo("SalvataggioDocumentoModificato"), finestre[0]);
+                Assert.Equal(TestUtil.Testo("SalvataggioDocumentoModificato"), finestre[0]);
                 Assert.False(main.documentoModificato);
                 Assert.Equal("AA", new DataLayer(percorso).GetTableData("RT_nodi").Rows.Cast<DataRow>().Single()["Nome"]);
             });

@@ -22,17 +22,6 @@ namespace Norrivex.Tests
     {
         static readonly Assembly fognature = typeof(ExportDLL).Assembly;
 
-        static void Sta(Action corpo)
-        {
-            Exception errore = null;
-            Thread t = new Thread(() => { try { corpo(); } catch (Exception e) { errore = e; } });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null)
-                throw new Exception(errore.Message, errore);
-        }
-
         // Runs azione; every window it opens is handed to esamina and then answered with the button
         // named risposta (or closed). Returns "type|message box text" of each window seen.
         static List<string> Rispondi(Action azione, string risposta = "OK", Action<Form> esamina = null)
@@ -76,12 +65,6 @@ namespace Norrivex.Tests
             return o.GetType().GetMethod(metodo, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
         }
 
-        static string Testo(string nome)
-        {
-            return (string)fognature.GetType("Norrivex.Resources.AlgoResource")
-                .GetProperty(nome, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
-        }
-
         static ApplicationSettingsBase Impostazioni()
         {
             return (ApplicationSettingsBase)fognature.GetType("Norrivex.Properties.Settings")
@@ -91,7 +74,7 @@ namespace Norrivex.Tests
         // Starts the module the way the host's sewer tab does.
         static void ConModulo(Action<ExportDLL, Panel, Main> corpo)
         {
-            Sta(() =>
+            TestUtil.Sta(() =>
             {
                 using (Form host = new Form { Width = 1200, Height = 800 })
                 {
@@ -132,7 +115,7 @@ namespace Norrivex.Tests
                 Assert.True(File.Exists(documento));
                 main.documentoModificato = true;
                 List<string> viste = Rispondi(export.DoYouSave, "No");
-                Assert.Equal("MessageBoxForm|" + Testo("SalvataggioDocumentoModificato"), viste.Single());
+                Assert.Equal("MessageBoxForm|" + TestUtil.Testo("SalvataggioDocumentoModificato"), viste.Single());
                 export.Delete();
                 Assert.Empty(panel.Controls);
                 Assert.False(File.Exists(documento));
@@ -159,11 +142,11 @@ namespace Norrivex.Tests
                 TextBox cerca = Trova<TextBox>(home, "tbCercaProdotto");
                 ListView risultati = Trova<ListView>(home, "lvCercaProdotti");
                 cerca.Text = string.Empty;
-                Assert.Equal("MessageBoxForm|" + Testo("ricerca_vuota"), Rispondi(() => Privato(home, "CercaProdotto")).Single());
+                Assert.Equal("MessageBoxForm|" + TestUtil.Testo("ricerca_vuota"), Rispondi(() => Privato(home, "CercaProdotto")).Single());
 
                 cerca.Text = "zzzz";
                 Privato(home, "CercaProdotto");
-                Assert.Equal(Testo("nessun_risultato"), risultati.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
+                Assert.Equal(TestUtil.Testo("nessun_risultato"), risultati.Items.Cast<ListViewItem>().Single().SubItems[1].Text);
 
                 TreeNode prodotto = albero.Nodes[0];
                 while (prodotto.Tag == null)
@@ -205,7 +188,7 @@ namespace Norrivex.Tests
             {
                 ToolStripDropDownButton aiuto = (ToolStripDropDownButton)Trova<ToolStrip>(main, "toolStrip1").Items["toolStripDropDownButton1"];
                 Assert.Equal("FormHelp|User manual", Rispondi(aiuto.PerformClick).Single());
-                Assert.Equal("FormAbout|" + Testo("AppTitle"), Rispondi(aiuto.DropDownItems["infoToolStripMenuItem"].PerformClick).Single());
+                Assert.Equal("FormAbout|" + TestUtil.Testo("AppTitle"), Rispondi(aiuto.DropDownItems["infoToolStripMenuItem"].PerformClick).Single());
             });
         }
 
@@ -234,7 +217,7 @@ namespace Norrivex.Tests
                     Thread.Sleep(100);
                 impostazioni["IndirizzoDownload"] = "http://127.0.0.1:" + porta + "/";
                 Definizioni.pathEseguibile = programma;
-                Sta(() =>
+                TestUtil.Sta(() =>
                 {
                     FormUpdate fu = new FormUpdate("versione.txt");
                     fu.Start_download();

@@ -36,11 +36,8 @@ namespace Norrivex.Tests
         /// </summary>
         private void ConPluviali(Action corpo)
         {
-            Exception errore = null;
-            Thread t = new Thread(() =>
+            TestUtil.Sta(() =>
             {
-                try
-                {
                 using (Form form = new Form { Width = 1000, Height = 700 })
                 using (Timer chiudiMessaggi = new Timer { Interval = 100 })
                 {
@@ -69,14 +66,7 @@ namespace Norrivex.Tests
                     }
                     finally { new ExportDLL().Delete(); }
                 }
-                }
-                catch (Exception e) { errore = e; }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
-            if (errore != null)
-                throw new Exception(errore.Message, errore);
         }
 
         private void MostraPluviali()

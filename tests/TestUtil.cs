@@ -1,5 +1,7 @@
 using System;
 using System.IO;
+using System.Reflection;
+using System.Threading;
 
 namespace Norrivex.Tests
 {
@@ -26,6 +28,29 @@ namespace Norrivex.Tests
             string file = Path.Combine(cartella, "progetto.alg");
             File.Copy(Path.Combine(Programma, "model.alg"), file);
             return file;
+        }
+
+        /// <summary>
+        /// Esegue corpo su un thread STA nuovo, come l'interfaccia, e ne rilancia l'errore.
+        /// </summary>
+        internal static void Sta(Action corpo)
+        {
+            Exception errore = null;
+            Thread t = new Thread(() => { try { corpo(); } catch (Exception e) { errore = e; } });
+            t.SetApartmentState(ApartmentState.STA);
+            t.Start();
+            t.Join();
+            if (errore != null)
+                throw new Exception(errore.Message, errore);
+        }
+
+        /// <summary>
+        /// Il testo di AlgoResource con questo nome.
+        /// </summary>
+        internal static string Testo(string nome)
+        {
+            return (string)typeof(DataLayer).Assembly.GetType("Norrivex.Resources.AlgoResource")
+                .GetProperty(nome, BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
         }
     }
 }
