@@ -476,8 +476,6 @@ namespace Norrivex.Tests
                     esito = C<Label>(f, "lblEsito").Text;
                     Clic(f, "btnChiudi");
                 });
-                // the download's end is posted to the thread that shows MaskDownload
-                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
                 form = new Form1();
                 form.Show();
                 for (int i = 0; i < 200 && esito == null; i++)
@@ -493,6 +491,7 @@ namespace Norrivex.Tests
             {
                 DLL_Download.Riavvia = Application.Restart;
                 File.Delete("Pannelli_radianti.dll");
+                File.Delete("Pannelli_radianti.dll.tmp");
                 Directory.Delete(sito, true);
             }
         }

@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Net;
+using System.Threading;
 using System.Windows.Forms;
 using Norrivex.Properties;
 
@@ -33,15 +34,25 @@ namespace Norrivex
             WebClient client = new WebClient();
             client.DownloadProgressChanged += new DownloadProgressChangedEventHandler(client_DownloadProgressChanged);
             client.DownloadFileCompleted += new AsyncCompletedEventHandler(client_DownloadFileCompleted);
+            // Sotto Mono il contesto di Windows Forms può consegnare gli eventi a un altro thread dell'interfaccia, che
+            // non c'è più: gli eventi del download arrivano dal pool e passano a questa finestra con BeginInvoke
+            SynchronizationContext ui = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(null);
             client.DownloadFileAsync(new Uri(new Uri(Settings.Default.IndirizzoDownload), file), file + ".tmp");
+            SynchronizationContext.SetSynchronizationContext(ui);
         }
 
         private void client_DownloadProgressChanged(object sender, DownloadProgressChangedEventArgs e)
         {
-            progress.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage));
+            BeginInvoke(new MethodInvoker(() => progress.Value = Math.Max(0, Math.Min(100, e.ProgressPercentage))));
         }
 
         private void client_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
+        {
+            BeginInvoke(new MethodInvoker(() => DownloadConcluso(e)));
+        }
+
+        private void DownloadConcluso(AsyncCompletedEventArgs e)
         {
             if (e.Error == null)
             {
