@@ -219,7 +219,7 @@ namespace Norrivex.Tests
         {
             ConModulo(() =>
             {
-                Nodo(0, 0, 0);
+                DataRow nodo = Nodo(0, 0, 0);
                 suDialogo = f =>
                 {
                     FormCoefficenteDeflusso form = (FormCoefficenteDeflusso)f;
@@ -233,8 +233,8 @@ namespace Norrivex.Tests
                 Apri("llCoefficenteDeflusso_Click");
 
                 Assert.Equal(new[] { TestUtil.Testo("ALG_RES_STR__120") }, messaggi);
-                Assert.Equal((0.9 * 0.2 + 0.2 * 0.6) / 0.8, double.Parse(Campo<TextBox>(proprieta, "tbCoefficenteDeflusso").Text), 3);
-                Assert.Equal(0.8, double.Parse(Campo<TextBox>(proprieta, "tbAreaSottesa").Text), 4);
+                Assert.Equal((0.9 * 0.2 + 0.2 * 0.6) / 0.8, Convert.ToDouble(nodo["nodo_CoefficenteDeflusso"]), 3);
+                Assert.Equal(0.8, Convert.ToDouble(nodo["nodo_AreaSottesa"]), 4);
             });
         }
 
@@ -243,7 +243,7 @@ namespace Norrivex.Tests
         {
             ConModulo(() =>
             {
-                Nodo(0, 0, 0);
+                DataRow nodo = Nodo(0, 0, 0);
                 object minuti = null;
                 suDialogo = f =>
                 {
@@ -256,7 +256,7 @@ namespace Norrivex.Tests
                 Apri("llTempoIngressoRete_Click");
 
                 Assert.Equal(new[] { TestUtil.Testo("seleziona_tempo_ingressoRete") }, messaggi);
-                Assert.Equal(Convert.ToInt32(minuti).ToString(), Campo<TextBox>(proprieta, "tbTempoIngressoRete").Text);
+                Assert.Equal(Convert.ToInt32(minuti), nodo["nodo_TempoIngressoRete"]);
             });
         }
 

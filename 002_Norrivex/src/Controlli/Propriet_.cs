@@ -529,6 +529,7 @@ namespace Norrivex.Controlli {
                 case DialogResult.OK:
                     tbCoefficenteDeflusso.Text = form.fCoefficenteDeflusso.ToString();
                     tbAreaSottesa.Text = form.fAreaSottesa.ToString();
+                    this.ValidateChildren();
                     break;
             }
         }
@@ -537,6 +538,7 @@ namespace Norrivex.Controlli {
             switch (form.ShowDialog()) {
                 case DialogResult.OK:
                     tbTempoIngressoRete.Text = form.sTempoIngressoRete;
+                    this.ValidateChildren();
                     break;
             }
         }
