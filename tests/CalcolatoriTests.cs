@@ -414,6 +414,8 @@ namespace Norrivex.Tests
                 DataRow ramo = Ramo();
                 ramo["ramo_lunghezza"] = 50;
                 proprieta.SalvaRete();
+                ramo["ramo_lunghezza"] = 40;
+                ramo["ramo_pendenza"] = 0.8;
                 DataRow nodo = proprieta.rete.Select("guid = '" + proprieta.rami.Select("guid = '" + ramo["guid"] + "'")[0]["codnodo"] + "'")[0];
                 proprieta.CaricaDati(nodo);
                 string ok = null, no = null;
@@ -434,9 +436,9 @@ namespace Norrivex.Tests
                 Apri("linkRicoprimento_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
 
                 Assert.Equal(new[] { TestUtil.Testo("dislivello_richiesto") }, messaggi);
-                // fine ramo: 1,5 + 50·1% - 0,2 = 1,8 m, poi 1,5 + 0,5 - 1,2 = 0,8 m
-                Assert.Equal("L = 50 m, i = 1 %: " + 1.5 + " m / " + 1.8 + " m - " + TestUtil.Testo("ALG_RES_STR__162") + Environment.NewLine, ok);
-                Assert.Contains(0.8 + " m - " + TestUtil.Testo("ALG_RES_STR__163"), no);
+                // rete com'è, non come salvata: 1,5 + 40·0,8% - 0,2 = 1,62 m, poi 1,5 + 0,32 - 1,2 = 0,62 m
+                Assert.Equal("L = 40 m, i = " + 0.8 + " %: " + 1.5 + " m / " + 1.62 + " m - " + TestUtil.Testo("ALG_RES_STR__162") + Environment.NewLine, ok);
+                Assert.Contains(0.62 + " m - " + TestUtil.Testo("ALG_RES_STR__163"), no);
             });
         }
 

@@ -7,7 +7,7 @@ namespace Norrivex.Forms
         /// </summary>
         private System.ComponentModel.IContainer components = null;
 
-        private string fileName;
+        private System.Data.DataTable rete;
         private System.Data.DataRow rwNodo;
 
         /// <summary>

@@ -11,7 +11,7 @@ namespace Norrivex.Forms
         public FormVerificaRicoprimento(string _fileName, DataRow _rwNodo, DataTable _rete)
         {
             InitializeComponent();
-            fileName = _fileName;
+            rete = _rete;
             rwNodo = _rwNodo;
             lbNodo.Text = rwNodo["nome"].ToString();
             llCalcola.Click += new EventHandler(llCalcola_Click);
@@ -26,7 +26,7 @@ namespace Norrivex.Forms
         }
 
         /// <summary>
-        /// Per ogni ramo che parte dal nodo (GetLunghPendNext): ricoprimento dell'estradosso P
+        /// Per ogni ramo della rete che parte dal nodo: ricoprimento dell'estradosso P
         /// all'inizio e P + L·i - Δ alla fine, confrontati col minimo.
         /// </summary>
         private void llCalcola_Click(object sender, EventArgs e)
@@ -38,10 +38,10 @@ namespace Norrivex.Forms
                 return;
 
             string testo = string.Empty;
-            foreach (DataRow ramo in new DataLayer(fileName).GetLunghPendNext(rwNodo["nome"].ToString()).Rows)
+            foreach (DataRow ramo in rete.Select("Tipo = 'R' AND Nome LIKE '" + rwNodo["nome"] + "-%'"))
             {
-                double L = ramo["ramo_lunghezza"] == DBNull.Value ? 0 : Convert.ToDouble(ramo["ramo_lunghezza"]);
-                double i = ramo["ramo_pendenza"] == DBNull.Value ? 0 : Convert.ToDouble(ramo["ramo_pendenza"]);
+                float L = ramo["ramo_lunghezza"] == DBNull.Value ? 0 : Convert.ToSingle(ramo["ramo_lunghezza"]);
+                float i = ramo["ramo_pendenza"] == DBNull.Value ? 0 : Convert.ToSingle(ramo["ramo_pendenza"]);
                 double fine = tbProfondita.Valore + L * i / 100.0 - tbDislivello.Valore;
                 testo += string.Format("L = {0} m, i = {1} %: {2} m / {3} m - {4}", L, i, tbProfondita.Valore, Math.Round(fine, 2),
                     tbProfondita.Valore >= tbAltezza.Valore && fine >= tbAltezza.Valore ? AlgoResource.ALG_RES_STR__162 : AlgoResource.ALG_RES_STR__163) + Environment.NewLine;
