@@ -407,6 +407,32 @@ namespace Norrivex.Tests
         }
 
         [Fact]
+        public void IlLinkCalcolaSiVedeInOgniCalcolatore()
+        {
+            ConModulo(() =>
+            {
+                Ramo();
+                List<string> invisibili = new List<string>();
+                suDialogo = f =>
+                {
+                    LinkLabel calcola = Campo<LinkLabel>(f, "llCalcola");
+                    using (Bitmap b = new Bitmap(calcola.Width, calcola.Height))
+                    {
+                        calcola.DrawToBitmap(b, new Rectangle(Point.Empty, calcola.Size));
+                        // il testo del link è blu (LinkColor), lo sfondo del form no
+                        if (!Enumerable.Range(0, b.Width * b.Height).Select(p => b.GetPixel(p % b.Width, p / b.Width)).Any(c => c.B > 150 && c.R < 100))
+                            invisibili.Add(f.GetType().Name);
+                    }
+                };
+                Apri("llDiametroDaPortata_Click");
+                Apri("llBuckling_Click");
+                proprieta.CaricaDati(proprieta.rete.Select("Tipo = 'N'")[0]);
+                Apri("linkRicoprimento_LinkClicked", new LinkLabelLinkClickedEventArgs(null));
+                Assert.Empty(invisibili);
+            });
+        }
+
+        [Fact]
         public void RicoprimentoAlNodo()
         {
             ConModulo(() =>

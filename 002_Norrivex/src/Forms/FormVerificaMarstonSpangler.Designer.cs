@@ -452,11 +452,10 @@ namespace Norrivex.Forms
             // 
             llCalcola.Location = new System.Drawing.Point(428, 691);
             llCalcola.Name = "llCalcola";
-            llCalcola.Size = new System.Drawing.Size(120, 20);
+            llCalcola.AutoSize = true;
             llCalcola.TabIndex = 22;
             llCalcola.TabStop = true;
             llCalcola.Text = Norrivex.Resources.AlgoResource.ALG_RES_STR__154;
-            llCalcola.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lbRisultato
             // 

@@ -103,11 +103,10 @@ namespace Norrivex.Forms
             // 
             llCalcola.Location = new System.Drawing.Point(348, 119);
             llCalcola.Name = "llCalcola";
-            llCalcola.Size = new System.Drawing.Size(120, 20);
+            llCalcola.AutoSize = true;
             llCalcola.TabIndex = 3;
             llCalcola.TabStop = true;
             llCalcola.Text = Norrivex.Resources.AlgoResource.ALG_RES_STR__154;
-            llCalcola.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lbRisultato
             // 
