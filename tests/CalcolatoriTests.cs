@@ -407,6 +407,42 @@ namespace Norrivex.Tests
         }
 
         [Fact]
+        public void RelazioneStaticaMetteOgniTerrenoSottoLaSuaVoce()
+        {
+            ConModulo(() =>
+            {
+                Ramo();
+                string indisturbato = null, rinfianco = null;
+                suDialogo = f =>
+                {
+                    FormVerificaMarstonSpangler form = (FormVerificaMarstonSpangler)f;
+                    Scegli(form.cbRigidezza);
+                    Scegli(form.cbDiametro);
+                    form.tbLarghezzaTrincea.Text = "0,8";
+                    form.tbProfonditaEstradossoTubo.Text = "2";
+                    foreach (ComboBox cb in new[] { form.cbTerrenoRinfranco, form.cbAngoloSupporto, form.cbTipologiaCompattazione, form.cbTipologiaTraffico })
+                        Scegli(cb, cb.Items.Count - 1);
+                    Scegli(form.cbTerrenoIndisturbato);
+                    form.tbCoefficenteDeformazioneDifferita.Text = "1";
+                    form.tbCoefficenteDeformazioneDifferitaLungo.Text = "1,5";
+                    indisturbato = form.cbTerrenoIndisturbato.Text;
+                    rinfianco = form.cbTerrenoRinfranco.Text;
+                    Clic(Campo<LinkLabel>(form, "llCalcola"));
+                    Clic(Campo<LinkLabel>(form, "llExcel"));
+                };
+                Apri("llBuckling_Click");
+
+                using (FileStream fs = File.OpenRead(Directory.GetFiles(Definizioni.pathDati, "VerificaStatica_*.xls").OrderBy(File.GetLastWriteTime).Last()))
+                {
+                    NPOI.SS.UserModel.ISheet foglio = new HSSFWorkbook(fs).GetSheet("Sheet1");
+                    Func<string, string> voce = valore => Enumerable.Range(1, foglio.LastRowNum).Select(foglio.GetRow).First(r => r.Cells.Last().ToString() == valore).Cells[0].ToString();
+                    Assert.Equal(TestUtil.Testo("ALG_RES_STR__159"), voce(indisturbato));
+                    Assert.Equal(TestUtil.Testo("ALG_RES_STR__158"), voce(rinfianco));
+                }
+            });
+        }
+
+        [Fact]
         public void IlLinkCalcolaSiVedeInOgniCalcolatore()
         {
             ConModulo(() =>
