@@ -338,6 +338,7 @@ namespace Norrivex.Tests
                 rep_sta rep = new rep_sta();
                 string risultato = null;
                 Exception pdf = null;
+                string consegne = TestUtil.Consegne();
                 suDialogo = f =>
                 {
                     FormVerificaMarstonSpangler form = (FormVerificaMarstonSpangler)f;
@@ -377,9 +378,10 @@ namespace Norrivex.Tests
                 Assert.True(rep.F84 > rep.F76 && rep.F30 > 0 && rep.F51 > 0 && rep.F59 > 0 && rep.F38 > 0);
                 Assert.Equal(TestUtil.Testo(rep.F76 <= 5 ? "ALG_RES_STR__162" : "ALG_RES_STR__163"), rep.F78);
                 Assert.Contains(rep.F99, risultato);
-                Assert.IsType<Win32Exception>(pdf);
-                Assert.Contains(TestUtil.Testo("ALG_RES_STR__165"), messaggi);
+                Assert.Null(pdf);
                 string pathPdf = Directory.GetFiles(Definizioni.pathDati, "VerificaStatica_*.pdf").OrderBy(File.GetLastWriteTime).Last();
+                Assert.Contains(pathPdf, TestUtil.Righe(consegne, 2));
+                Assert.Contains(Directory.GetFiles(Definizioni.pathDati, "VerificaStatica_*.xls").OrderBy(File.GetLastWriteTime).Last(), TestUtil.Righe(consegne, 2));
                 iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pathPdf);
                 Assert.True(reader.NumberOfPages >= 3);
                 reader.Close();

@@ -282,7 +282,8 @@ namespace Norrivex.Tests
             ConModulo(() =>
             {
                 DataRow[] rami = Rete("mista", 0.2);
-                string html = null;
+                string html = null, consegne = TestUtil.Consegne(), stampe = Path.Combine(TestUtil.Programma, "SumatraPDF.txt");
+                File.Delete(stampe);
                 Exception pdf = null, stampa = null;
                 suRisultati = f =>
                 {
@@ -291,6 +292,7 @@ namespace Norrivex.Tests
                     ToolStrip barra = (ToolStrip)risultati.Controls.Find("toolStripRisultati", true)[0];
                     pdf = Record.Exception(() => barra.Items["tsbPdf"].PerformClick());
                     barra.Items["tsbExcel"].PerformClick();
+                    TestUtil.Righe(consegne, 2);
                     File.Delete(Path.ChangeExtension(html, ".pdf"));
                     stampa = Record.Exception(() => barra.Items["tsbStampa"].PerformClick());
                 };
@@ -300,12 +302,13 @@ namespace Norrivex.Tests
                 Assert.Equal(1, finestreRisultati);
                 Assert.Contains(AlgoResource.risultati_norrivex, File.ReadAllText(html));
                 Assert.Contains(rami[0]["Nome"].ToString(), File.ReadAllText(html));
-                // la consegna del file al visualizzatore e alla stampante spetta al sistema ospite
-                Assert.IsType<Win32Exception>(pdf);
-                Assert.IsType<Win32Exception>(stampa);
-                Assert.Contains(AlgoResource.ALG_RES_STR__165, messaggi);
-
+                Assert.Null(pdf);
+                Assert.Null(stampa);
                 string pathPdf = Path.ChangeExtension(html, ".pdf");
+                Assert.Contains(pathPdf, TestUtil.Righe(consegne, 2));
+                Assert.Contains(Path.ChangeExtension(html, ".xls"), TestUtil.Righe(consegne, 2));
+                Assert.Equal(new[] { pathPdf + "\t" + new FileInfo(pathPdf).Length }, TestUtil.Righe(stampe, 1));
+
                 iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(pathPdf);
                 string testo = String.Concat(Enumerable.Range(1, reader.NumberOfPages).Select(n => System.Text.Encoding.GetEncoding(1252).GetString(reader.GetPageContent(n))));
                 reader.Close();

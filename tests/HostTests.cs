@@ -1,4 +1,5 @@
 extern alias host;
+extern alias sistema;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -11,6 +12,7 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
+using Process = sistema::System.Diagnostics.Process;
 
 namespace Norrivex.Tests
 {

@@ -1,3 +1,4 @@
+extern alias sistema;
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -14,6 +15,7 @@ using System.Windows.Forms;
 using Norrivex.Classi;
 using Norrivex.Forms;
 using Xunit;
+using Process = sistema::System.Diagnostics.Process;
 
 namespace Norrivex.Tests
 {

@@ -183,8 +183,11 @@ namespace Norrivex.Tests
                 Assert.Contains(AlgoResource.dimensionamento_pluviali_grondaie, File.ReadAllText(html));
                 ToolStrip barra = (ToolStrip)risultati.Controls.Find("toolStripRisultati", true)[0];
 
-                Assert.IsType<Win32Exception>(Record.Exception(() => barra.Items["tsbPdf"].PerformClick()));
+                string consegne = TestUtil.Consegne();
+                barra.Items["tsbPdf"].PerformClick();
                 barra.Items["tsbExcel"].PerformClick();
+                Assert.Contains(Path.ChangeExtension(html, ".pdf"), TestUtil.Righe(consegne, 2));
+                Assert.Contains(Path.ChangeExtension(html, ".xls"), TestUtil.Righe(consegne, 2));
 
                 iTextSharp.text.pdf.PdfReader reader = new iTextSharp.text.pdf.PdfReader(Path.ChangeExtension(html, ".pdf"));
                 Assert.True(reader.NumberOfPages >= 3);

@@ -45,6 +45,29 @@ namespace Norrivex.Tests
         }
 
         /// <summary>
+        /// Fa consegnare da xdg-open ogni documento o indirizzo ($BROWSER) a uno script che ne scrive il nome
+        /// in un file nuovo, di cui restituisce il percorso: nessun visualizzatore resta aperto.
+        /// </summary>
+        internal static string Consegne()
+        {
+            string cartella = Path.Combine(Path.GetTempPath(), "nrx-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(cartella);
+            File.WriteAllText(Path.Combine(cartella, "browser.sh"), "echo \"$1\" >> \"$(dirname \"$0\")/consegne.txt\"\n");
+            Environment.SetEnvironmentVariable("BROWSER", "sh " + Path.Combine(cartella, "browser.sh"));
+            return Path.Combine(cartella, "consegne.txt");
+        }
+
+        /// <summary>
+        /// Le righe del file, attese finché ce ne sono almeno n (al più 20 s).
+        /// </summary>
+        internal static string[] Righe(string file, int n)
+        {
+            for (int i = 0; i < 200 && (!File.Exists(file) || File.ReadAllLines(file).Length < n); i++)
+                Thread.Sleep(100);
+            return File.Exists(file) ? File.ReadAllLines(file) : new string[0];
+        }
+
+        /// <summary>
         /// Il testo di AlgoResource con questo nome.
         /// </summary>
         internal static string Testo(string nome)
