@@ -1,3 +1,4 @@
+extern alias host;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -372,7 +373,7 @@ namespace Norrivex.Tests
                 Assert.Equal(secondo, main.fileAperto);
                 if (lavoro.IsOnlineConnected())
                 {
-                    byte[] storico = (byte[])lavoro.ONLINE_GetTableDataFromCmd("select StoricoList from StoricoSewer where ID_utente = " + utente).Rows.Cast<DataRow>().Single()[0];
+                    byte[] storico = (byte[])new host::Norrivex.DataLayer().GetRecords("StoricoSewer", "ID_utente", utente.ToString()).Rows.Cast<DataRow>().Single()["StoricoList"];
                     Assert.Equal(primo + " 60|" + secondo + " 60", string.Join("|", StoricoSewer.Operations.Deserialize(storico).Select(u => u.PathProgetto + " " + u.RamoLength)));
                 }
 

@@ -94,7 +94,8 @@ namespace System.Data.OleDb
                 ISheet sh = wb.GetSheet(foglio.Key);
                 using (SqliteCommand cmd = db.CreateCommand())
                 {
-                    cmd.CommandText = "SELECT * FROM [" + foglio.Key + "$] WHERE rowid > " + foglio.Value + " ORDER BY rowid";
+                    cmd.CommandText = "SELECT * FROM [" + foglio.Key + "$] WHERE rowid > @riga ORDER BY rowid";
+                    cmd.Parameters.AddWithValue("@riga", foglio.Value);
                     using (SqliteDataReader r = cmd.ExecuteReader())
                         while (r.Read())
                         {
