@@ -731,12 +731,11 @@ namespace Norrivex.Controlli
                     OK = true;
                     RG_AI = RG_AG / 10.0;
 
-                    if (C_AQ > RG_AE)
+                    if (((RG_AE < RG_F) && (C_AQ > RG_F)))
                     {
                         RG_AH = (RG_T - RG_AB) / (C_AQ - RG_AE);
-                        double RG_AJ = RG_AE + (C_AP - RG_AB) / RG_AH;
                         RG_AH = (RG_AG - RG_AC) / (C_AQ - RG_AE);
-                        RG_AI = (RG_AH * RG_AJ + RG_AC - RG_AH * RG_AE) / 10.0;
+                        RG_AI = RG_AH * RG_F + RG_AC - RG_AH * RG_AE;
                     }
                 }
                 // Cleared on every attempt, so a branch for which no diameter passes keeps no
