@@ -457,7 +457,7 @@ namespace Norrivex.Tests
                         righe.Add(string.Join("|", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value)));
                     totale = form.lbTotale.Text;
                 };
-                typeof(Calcolo).GetMethod("button1_Click", Privato).Invoke(calcolo, new object[] { calcolo, EventArgs.Empty });
+                Campo<Button>(calcolo, "button1").PerformClick();
                 DataRow link = proprieta.rami.Select("guid = '" + ramo["guid"] + "'")[0];
                 string inizio = proprieta.rete.Select("guid = '" + link["codnodo"] + "'")[0]["nome"].ToString();
                 string fine = proprieta.rete.Select("guid = '" + link["coddopo"] + "'")[0]["nome"].ToString();
