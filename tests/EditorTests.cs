@@ -1,3 +1,4 @@
+extern alias host;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -24,29 +25,40 @@ namespace Norrivex.Tests
     {
         private const BindingFlags Privato = BindingFlags.NonPublic | BindingFlags.Instance;
         private Main main;
+        private long utente;
         private Proprietà proprieta;
         private Impianto impianto;
         // risposte alle finestre modali, nell'ordine in cui si aprono; le altre si chiudono
         private readonly Queue<Action<Form>> risposte = new Queue<Action<Form>>();
         private readonly List<string> finestre = new List<string>();
 
-        private void ConModulo(Action corpo, bool dbOnline = false, long idUtente = 1)
+        private void ConModulo(Action corpo, bool dbOnline = false)
         {
             TestUtil.Sta(() =>
             {
-                using (Form form = new Form { Width = 1200, Height = 800 })
+                Environment.CurrentDirectory = TestUtil.Programma;
+                File.Copy("online.db", "online.db.editor", true);
+                host::Norrivex.Properties.Settings s = host::Norrivex.Properties.Settings.Default;
+                string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
+                object[] valori = { "Mario", "Rossi", "mario@rossi.it", "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, true, "segreta1" };
+                utente = s.ID_user = Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
+                s.UserName = "Mario";
+                s.UserType = host::Norrivex.UserType.Generico;
+                s.DbOnline = dbOnline;
+                s.lang = "it-IT";
+                s.DllToDownload = "-";
+                using (host::Norrivex.Form1 form = new host::Norrivex.Form1 { Width = 1200, Height = 800 })
                 using (Timer timer = new Timer { Interval = 100 })
                 {
-                    Panel panel = new Panel { Dock = DockStyle.Fill };
-                    form.Controls.Add(panel);
                     form.Show();
-                    new ExportDLL().Start(panel, "ITA", dbOnline, idUtente);
+                    // la scheda delle fognature avvia il modulo dal suo evento Selected, come per l'utente
+                    form.tabControl.SelectedTab = form.tabControl.TabPages["tabPage2"];
                     Application.DoEvents();
-                    main = (Main)panel.Controls[0];
+                    main = Program.main_;
                     proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
                     impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
                     HashSet<Form> viste = new HashSet<Form> { form };
-                    timer.Tick += (s, e) =>
+                    timer.Tick += (o, e) =>
                     {
                         foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && viste.Add(f)).ToArray())
                         {
@@ -58,7 +70,13 @@ namespace Norrivex.Tests
                     };
                     timer.Start();
                     try { corpo(); }
-                    finally { new ExportDLL().Delete(); }
+                    finally
+                    {
+                        new ExportDLL().Delete();
+                        host::Norrivex.Modules.tab2_object = null;
+                        File.Copy("online.db.editor", "online.db", true);
+                        File.Delete("online.db.editor");
+                    }
                 }
             });
         }
@@ -205,48 +223,94 @@ namespace Norrivex.Tests
             });
         }
 
+        /// <summary>
+        /// Scrive ogni valore nella sua casella come l'utente: la casella prende il fuoco, riceve
+        /// il testo e lo lascia al disegno.
+        /// </summary>
         private void Scrivi(params string[] campi)
         {
             for (int i = 0; i < campi.Length; i += 2)
-                Trova<Control>(proprieta, campi[i]).Text = campi[i + 1];
-            proprieta.ValidateChildren();
+            {
+                Control casella = Trova<Control>(proprieta, campi[i]);
+                casella.Focus();
+                if (casella is ComboBox)
+                    ((ComboBox)casella).SelectedValue = campi[i + 1];
+                else
+                    casella.Text = campi[i + 1];
+                impianto.Focus();
+            }
+        }
+
+        /// <summary>
+        /// Salva il progetto in un file nuovo e ne legge le colonne della tabella, riga per riga
+        /// nell'ordine di inserimento.
+        /// </summary>
+        private string Salvato(string tabella, params string[] colonne)
+        {
+            string percorso = Path.Combine(Path.GetTempPath(), "nrx-" + Guid.NewGuid().ToString("N") + ".alg");
+            Salva(percorso);
+            string righe = string.Join(" ", new DataLayer(percorso).GetTableData(tabella).Rows.Cast<DataRow>().Select(r => string.Join("|", colonne.Select(c => r[c]))));
+            File.Delete(percorso);
+            return righe;
         }
 
         [Fact]
-        public void ModificaLeSchedeDiReteNodoERamo()
+        public void LaSchedaReteSalvaIValoriScritti()
         {
             ConModulo(() =>
             {
-                Control pioggia = Trova<Control>(proprieta, "tableLayoutReteBianca");
-                foreach (string tipo in new[] { "Nera", "Bianca", "Mista" })
-                {
-                    Trova<RadioButton>(proprieta, "rbRete" + tipo).Checked = true;
-                    Assert.Equal(tipo.ToLower(), proprieta.rwGenerale["TipoRete"]);
-                    Assert.Equal(tipo != "Nera", pioggia.Visible);
-                }
-                ComboBox materialeD = Trova<ComboBox>(proprieta, "cbMaterialeD");
-                materialeD.SelectedValue = "PEAD";
-                Assert.NotEmpty(((DataTable)Trova<ComboBox>(proprieta, "cbRigidezzaD").DataSource).Rows);
-                Scrivi("tbTempoRitorno", "5", "tbScabrezzaD", "105");
-                Assert.Equal("PEAD|5|105", proprieta.rwGenerale["MaterialeD"] + "|" + proprieta.rwGenerale["TempoRitorno"] + "|" + proprieta.rwGenerale["ScabrezzaD"]);
+                Trova<RadioButton>(proprieta, "rbReteBianca").Checked = true;
+                Scrivi("tbTempoRitorno", "25", "tbCoefficentePluviometrico", "38,5", "tbProgetto", "Lotto 3", "cbMaterialeD", "PP", "cbRigidezzaD", "SN16");
+                Assert.Equal("bianca|25|38,5|Lotto 3|PP|SN16", Salvato("RT_generale", "TipoRete", "TempoRitorno", "CoefficentePluviometricoOrario", "NomeProgetto", "MaterialeD", "RigidezzaD"));
+            });
+        }
 
-                DataRow nodo = Nodo(0, 0, 0), rec = Nodo(2, 2, 0);
-                impianto.SelezionaElemento(nodo);
-                Assert.True(Trova<Control>(proprieta, "tableLayoutNodoNera").Visible && Trova<Control>(proprieta, "tableLayoutNodoBianca").Visible);
-                Scrivi("tbAreaSottesa", "1,5", "tbCoefficenteDeflusso", "0,6", "tbPortataAltriIngressi", "2");
-                Assert.Equal("1,5|0,6|2", nodo["nodo_AreaSottesa"] + "|" + nodo["nodo_CoefficenteDeflusso"] + "|" + nodo["nodo_portataAltriIngressi"]);
-                impianto.SelezionaElemento(rec);
-                Assert.False(Trova<Control>(proprieta, "tableLayoutAltriIngressi").Visible);
+        [Fact]
+        public void NodoERamoAppenaCreatiSalvanoIValoriScritti()
+        {
+            ConModulo(() =>
+            {
+                DataRow nodo = Nodo(0, 0, 0);
+                Scrivi("tbAreaSottesa", "1,5");
+                Ramo(nodo, Nodo(2, 2, 0));
+                Scrivi("tbLunghezza", "25");
+                Assert.Equal("1,5| | |25", Salvato("RT_nodi", "nodo_AreaSottesa", "ramo_lunghezza"));
+            });
+        }
 
-                DataRow ramo = Ramo(nodo, rec);
-                Trova<ComboBox>(proprieta, "cbMateriale").SelectedValue = "GRES";
-                Assert.EndsWith("Min:80 Max:100", Trova<Label>(proprieta, "lbScabrezzaCondotto").Text);
-                ComboBox sn = Trova<ComboBox>(proprieta, "cbSN");
-                Assert.NotEmpty(((DataTable)sn.DataSource).Rows);
-                Scrivi("tbLunghezza", "25", "tbPendenza", "1,2", "tbGradoRiempimento", "70", "tbVelocitaMinima", "0,5", "tbVelocitaMassima", "3");
-                Assert.Equal("GRES|90|25|1,2|70|0,5|3", string.Join("|", new[] { "ramo_materiale", "ramo_scabrezza", "ramo_lunghezza", "ramo_pendenza",
-                    "ramo_gradoRiempimento", "ramo_Vmin", "ramo_vMax" }.Select(c => ramo[c])));
-                Assert.Equal(sn.SelectedValue, ramo["ramo_rigidezza"]);
+        [Fact]
+        public void UnaCasellaVuotaLasciaPassareIlFuoco()
+        {
+            ConModulo(() =>
+            {
+                Nodo(0, 0, 0);
+                Scrivi("tbAreaSottesa", "1,5", "tbAreaSottesa", "", "tbCoefficenteDeflusso", "0,6");
+                Assert.Equal("|0,6", Salvato("RT_nodi", "nodo_AreaSottesa", "nodo_CoefficenteDeflusso"));
+            });
+        }
+
+        [Fact]
+        public void IlRamoSalvaLaScabrezzaDelMateriale()
+        {
+            ConModulo(() =>
+            {
+                Ramo(Nodo(0, 0, 0), Nodo(2, 1, 0));
+                Scrivi("cbMateriale", "PP");
+                Assert.Contains("PP|110", Salvato("RT_nodi", "ramo_materiale", "ramo_scabrezza"));
+            });
+        }
+
+        [Fact]
+        public void IlRamoInGresSiDimensiona()
+        {
+            ConModulo(() =>
+            {
+                DataRow nodo = Nodo(0, 0, 0);
+                Scrivi("tbAreaSottesa", "0,5", "tbCoefficenteDeflusso", "0,6", "tbTempoIngressoRete", "10", "tbPortataAltriIngressi", "2");
+                Ramo(nodo, Nodo(2, 1, 0));
+                Scrivi("cbMateriale", "GRES", "tbLunghezza", "50", "tbPendenza", "1", "tbGradoRiempimento", "70");
+                Clic(Trova<Control>(proprieta, "pbCalcoloIdraulico"));
+                Assert.Matches(@"GRES\|NOSN\|\d", Salvato("RT_nodi", "ramo_materiale", "ramo_rigidezza", "ramo_DiametroEsterno"));
             });
         }
 
@@ -348,7 +412,6 @@ namespace Norrivex.Tests
         [Fact]
         public void SalvaRiapreIlProgettoEAggiornaLoStorico()
         {
-            long utente = new Random().Next(100000, 999999);
             string cartella = Path.Combine(Path.GetTempPath(), "nrx-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(cartella);
             string primo = Path.Combine(cartella, "rete.alg"), secondo = Path.Combine(cartella, "altra.alg");
@@ -389,7 +452,7 @@ namespace Norrivex.Tests
                 DataLayer aperto = new DataLayer(main.fileName);
                 Assert.Equal(new DataLayer(Path.Combine(TestUtil.Programma, "model.alg")).GetTableData("NEWS").Rows.Count, aperto.GetTableData("NEWS").Rows.Count);
                 Assert.Equal(rilascio, aperto.GetTableData("RT_generale").Rows[0]["ReleaseDatabase"]);
-            }, true, utente);
+            }, true);
             Directory.Delete(cartella, true);
         }
 

@@ -290,6 +290,9 @@ namespace Norrivex.Controlli {
             rbReteNera.CheckedChanged += new EventHandler(rbRete_CheckedChanged);
             rbReteMista.CheckedChanged += new EventHandler(rbRete_CheckedChanged);
             AccettaTestoVuoto(Controls);
+            // le schede di nodo e ramo sono già staccate da CaricaDatiGenerali
+            AccettaTestoVuoto(tabPageNodo.Controls);
+            AccettaTestoVuoto(tabPageRamo.Controls);
         }
         /// <summary>
         /// Una casella vuota vale DBNull, come nel binding di .NET; sotto Mono il testo vuoto non si
@@ -340,6 +343,8 @@ namespace Norrivex.Controlli {
                 lbScabrezzaCondotto.Text = string.Format("{0} Min:{1} Max:{2}", AlgoResource.scabrezzaCondotto,
                     scabrezze.Rows[0]["ValoreMinimo"], scabrezze.Rows[0]["ValoreMassimo"]);
                 tbScabrezza.Text = string.Format("{0}", scabrezze.Rows[0]["ValoreMedio"]);
+                // il valore proposto arriva alla riga come farebbe .NET alla fine della modifica
+                tbScabrezza.DataBindings["Text"].WriteValue();
                 tbScabrezza.Enabled = true;
             }
             // Replacing DataSource resets the selection, so the previous stiffness is kept here to
@@ -354,6 +359,7 @@ namespace Norrivex.Controlli {
             // nothing to choose, so the combo is locked.
             if (unitaMisuraSn.Rows.Count == 1) {
                 cbSN.Text = unitaMisuraSn.Rows[0]["Descrizione"].ToString();
+                cbSN.DataBindings["SelectedValue"].WriteValue();
                 if (unitaMisuraSn.Rows[0]["Descrizione"].ToString() == "-") cbSN.Enabled = false;
             } else {
                 // With several stiffness choices the old value is restored if the new list accepts
@@ -869,6 +875,8 @@ namespace Norrivex.Controlli {
             // shown.
             if (!tabControl1.Controls.Contains(tp)) {
                 tabControl1.Controls.Add(tp);
+                // sotto Mono una scheda staccata durante il Selected dell'host torna con i binding inattivi
+                tp.BindingContext = BindingContext;
             }
         }
 
@@ -876,12 +884,13 @@ namespace Norrivex.Controlli {
             int pos = nodi_bindingSource.Position;
             // Assigning Position makes the currency manager end the pending edit. Values typed in
             // bound controls then reach the DataRow before Update writes the table. The saved
-            // position is restored afterwards.
+            // position is restored afterwards. The single network row ends its edit with EndEdit,
+            // since under Mono Position = -1 leaves it in edit.
             nodi_bindingSource.Position = -1;
             rt_nodi_TableAdapter.Update(dati_dataSet.RT_nodi);
             nodi_bindingSource.Position = pos;
             pos = generale_bindingSource.Position;
-            generale_bindingSource.Position = -1;
+            generale_bindingSource.EndEdit();
             rt_generale_TableAdapter.Update(dati_dataSet.RT_generale);
             generale_bindingSource.Position = pos;
             pos = rami_bindingSource.Position;
