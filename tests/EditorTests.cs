@@ -296,7 +296,7 @@ namespace Norrivex.Tests
             {
                 Ramo(Nodo(0, 0, 0), Nodo(2, 1, 0));
                 Scrivi("cbMateriale", "PP");
-                Assert.Contains("PP|110", Salvato("RT_nodi", "ramo_materiale", "ramo_scabrezza"));
+                Assert.Equal("| | PP|110", Salvato("RT_nodi", "ramo_materiale", "ramo_scabrezza"));
             });
         }
 

@@ -343,8 +343,9 @@ namespace Norrivex.Controlli {
                 lbScabrezzaCondotto.Text = string.Format("{0} Min:{1} Max:{2}", AlgoResource.scabrezzaCondotto,
                     scabrezze.Rows[0]["ValoreMinimo"], scabrezze.Rows[0]["ValoreMassimo"]);
                 tbScabrezza.Text = string.Format("{0}", scabrezze.Rows[0]["ValoreMedio"]);
-                // il valore proposto arriva alla riga come farebbe .NET alla fine della modifica
-                tbScabrezza.DataBindings["Text"].WriteValue();
+                // la scelta dell'utente arriva alla riga come farebbe .NET alla fine della modifica;
+                // sotto Mono il binding che sposta la posizione passa anche di qui, sul primo materiale
+                if (cbMateriale.Focused) tbScabrezza.DataBindings["Text"].WriteValue();
                 tbScabrezza.Enabled = true;
             }
             // Replacing DataSource resets the selection, so the previous stiffness is kept here to
@@ -359,7 +360,7 @@ namespace Norrivex.Controlli {
             // nothing to choose, so the combo is locked.
             if (unitaMisuraSn.Rows.Count == 1) {
                 cbSN.Text = unitaMisuraSn.Rows[0]["Descrizione"].ToString();
-                cbSN.DataBindings["SelectedValue"].WriteValue();
+                if (cbMateriale.Focused) cbSN.DataBindings["SelectedValue"].WriteValue();
                 if (unitaMisuraSn.Rows[0]["Descrizione"].ToString() == "-") cbSN.Enabled = false;
             } else {
                 // With several stiffness choices the old value is restored if the new list accepts
