@@ -290,6 +290,25 @@ namespace Norrivex.Tests
         }
 
         [Fact]
+        public void IPannelliSeguonoIlTipoDiReteEDiNodo()
+        {
+            ConModulo(() =>
+            {
+                Control pioggia = Trova<Control>(proprieta, "tableLayoutReteBianca");
+                foreach (string tipo in new[] { "Nera", "Bianca", "Mista" })
+                {
+                    Trova<RadioButton>(proprieta, "rbRete" + tipo).PerformClick();
+                    Assert.Equal(tipo.ToLower(), proprieta.rwGenerale["TipoRete"]);
+                    Assert.Equal(tipo != "Nera", pioggia.Visible);
+                }
+                Nodo(0, 0, 0);
+                Assert.True(Trova<Control>(proprieta, "tableLayoutNodoNera").Visible && Trova<Control>(proprieta, "tableLayoutNodoBianca").Visible);
+                Nodo(2, 2, 0);
+                Assert.False(Trova<Control>(proprieta, "tableLayoutAltriIngressi").Visible);
+            });
+        }
+
+        [Fact]
         public void IlRamoSalvaLaScabrezzaDelMateriale()
         {
             ConModulo(() =>
