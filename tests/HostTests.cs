@@ -354,6 +354,88 @@ namespace Norrivex.Tests
         }
 
         [Fact]
+        public void Licenza_RifiutataAlLogin_AccessoRestaUsabile()
+        {
+            Utente("anna@esempio.it", "segreta1", false);
+            bool accesso = false, registrazione = false;
+            Passo("Registrazione", f =>
+            {
+                Invoca(f, "login_LinkClicked");
+                registrazione = f.Enabled;
+                f.Close();
+                f.Dispose();
+            });
+            Passo("Login", f =>
+            {
+                Testo(f, "mail1", "anna");
+                Testo(f, "mail2", "esempio");
+                Testo(f, "mail3", "it");
+                Clic(f, "log");
+                accesso = f.Enabled;
+                Clic(f, "cancel");
+                f.Dispose();
+            });
+            Passo("UserPassword", f =>
+            {
+                Testo(f, "txtPassword", "segreta1");
+                Clic(f, "btnConfirm");
+            });
+            Passo("License", f => Clic(f, "btnClose"));
+            Form1 form = new Form1();
+            Assert.True(accesso);
+            Assert.True(registrazione);
+            Assert.Equal(new[] { Resources.acceptNewLicense, Resources.EsciNoLicenza, Resources.NoLicenzaNoAccesso, Resources.close_registration, Resources.no_reg_no_enter }, messaggi);
+            Assert.True(form.exit);
+        }
+
+        [Fact]
+        public void CambiaUtente_RegistraPoiAccede_FinestraPrincipaleUsabile()
+        {
+            Smtp();
+            long id = Collega(Utente("mario@rossi.it", "segreta1", true));
+            Form1 form = new Form1();
+            form.Show();
+            new DataLayer().GetTableFromCmd("update Utente set ContrattoLicenza = 0 where ID = " + id);
+            Passo("Registrazione", f =>
+            {
+                Compila(f, "it");
+                C<CheckBox>(f, "checkLicense").Checked = true;
+                Clic(f, "register");
+            });
+            C<ToolStripButton>(form, "changeUser").PerformClick();
+            bool registrato = form.Enabled;
+            Passo("Registrazione", f => Invoca(f, "login_LinkClicked"));
+            Passo("Login", f =>
+            {
+                Testo(f, "mail1", "mario");
+                Testo(f, "mail2", "rossi");
+                Testo(f, "mail3", "it");
+                Clic(f, "log");
+            });
+            Passo("UserPassword", f =>
+            {
+                Testo(f, "txtPassword", "segreta1");
+                Clic(f, "btnConfirm");
+            });
+            Passo("License", f => Clic(f, "btnAccept"));
+            C<ToolStripButton>(form, "changeUser").PerformClick();
+            Assert.True(registrato);
+            Assert.True(form.Enabled);
+            Assert.Equal(id, Settings.Default.ID_user);
+        }
+
+        [Fact]
+        public void Avvio_UtenteSalvatoSenzaTabellaUtente_ChiedeRegistrazione()
+        {
+            Collega(Utente("mario@rossi.it", "segreta1", false));
+            new DataLayer().GetTableFromCmd("drop table Utente");
+            Passo("Registrazione", f => f.Close());
+            Form1 form = new Form1();
+            Assert.True(form.exit);
+            Assert.Equal(-1L, Settings.Default.ID_user);
+        }
+
+        [Fact]
         public void Lingua_SalvataConMessaggioDiRiavvio_UsataAlProssimoAvvio()
         {
             Collega(Utente("mario@rossi.it", "segreta1", true));
@@ -404,11 +486,18 @@ namespace Norrivex.Tests
             Assert.Equal(new[] { "Mario", "Rossi", "mario@rossi.it", "0123", Resources.italy, "Lombardia", "Milano", "Designer" },
                 new[] { "text_name", "text_surname", "mail1", "text_phone", "comboCountry", "comboRegion", "comboProvince", "combo_business" }.Select(c => C<Control>(form, c).Text));
 
+            C<Control>(form, "text_name").Select();
+            Testo(form, "text_name", "Luigi");
+            C<Control>(form, "text_phone").Select();
             Testo(form, "text_phone", "0456");
+            C<Control>(form, "comboRegion").Select();
             C<ComboBox>(form, "comboRegion").SelectedItem = "Veneto";
+            C<Control>(form, "comboProvince").Select();
             C<ComboBox>(form, "comboProvince").SelectedItem = "Verona";
+            C<Control>(form, "button1").Select();
             Clic(form, "button1");
-            Assert.Equal(new object[] { "0456", "Veneto", "Verona", true }, new[] { "Telefono", "Regione", "Provincia", "Paese" }.Select(c => Riga(id)[c]));
+            Assert.Equal(new object[] { "Luigi", "0456", "Veneto", "Verona", true }, new[] { "Nome", "Telefono", "Regione", "Provincia", "Paese" }.Select(c => Riga(id)[c]));
+            Assert.Equal(new DataLayer().ExStoreProcedure("GetBusiness", "@param1", Resources.actual_lang).Rows.Count, C<ComboBox>(form, "combo_business").Items.Count);
             Clic(form, "button2");
             Assert.Contains("segreta1", Posta());
             Passo("License", f => Clic(f, "btnClose"));

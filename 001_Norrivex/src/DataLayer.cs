@@ -32,8 +32,7 @@ namespace Norrivex
         public static bool UserStillExists(long id)
         {
             DataTable dt = new DataLayer().Esegui("select count(*) from Utente where ID = @id", CommandType.Text, new string[] { "@id" }, new object[] { id });
-            // Con un errore di lettura l'utente si considera ancora presente
-            return dt.Rows.Count == 0 || Convert.ToInt64(dt.Rows[0][0]) > 0;
+            return dt.Rows.Count > 0 && Convert.ToInt64(dt.Rows[0][0]) > 0;
         }
 
         public static bool IsUserDisabled(long id)

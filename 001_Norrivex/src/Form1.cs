@@ -219,6 +219,9 @@ namespace Norrivex
 
         private void tabControl_Deselected(object sender, TabControlEventArgs e)
         {
+            if (e.TabPage == tabPage8)
+                tabPage8_caricata = false;
+
             if (dll_download != null)
             {
                 if (dll_download.panel.Parent != null)
@@ -746,8 +749,12 @@ namespace Norrivex
             }
         }
 
+        bool tabPage8_caricata = false;
         private void tabPage8_Enter(object sender, EventArgs e)
         {
+            if (tabPage8_caricata)
+                return;
+            tabPage8_caricata = true;
 
             if (!DataLayer.IsOnlineConnected())
             {
@@ -758,11 +765,13 @@ namespace Norrivex
             }
             DataLayer dl = new DataLayer();
             DataTable res = dl.ExStoreProcedure("GetBusiness", "@param1", Resources.actual_lang);
+            combo_business.Items.Clear();
             foreach (DataRow row in res.Rows)
             {
                 combo_business.Items.Add(row["value"]);
             }
 
+            comboCountry.Items.Clear();
             comboCountry.Items.Add(Resources.italy);
             comboCountry.Items.Add(Resources.otherCountries);
 

@@ -28,7 +28,7 @@ namespace Norrivex {
                 check.Checked = true;
             else if (licenseUpdated)
                 retVal.value = true;
-			this.Dispose();
+			this.Close();
         }
 
         private void License_FormClosing(object sender, FormClosingEventArgs e) {

@@ -17,7 +17,7 @@ namespace Norrivex {
 
         private void cancel_Click(object sender, System.EventArgs e) {
             reg.Visible = true;
-            base.Dispose();
+            Close();
         }
 
         private void log_Click(object sender, System.EventArgs e) {
@@ -114,10 +114,6 @@ namespace Norrivex {
 
                 this.Visible = false;
                 MessageBox.Show(Resources.welcome + " " + user["Nome"], "", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                if (reg != null) {
-                    reg.Close();
-                    reg = null;
-                }
 
                 form1.UserName = user["Nome"].ToString();                
                 form1.UserSurname = user["COGNOME"].ToString();
@@ -133,7 +129,11 @@ namespace Norrivex {
                 Settings.Default.ID_user = Convert.ToInt64(user["ID"]);
                 Settings.Default.Save();
 
-                this.Dispose();
+                this.Close();
+                if (reg != null) {
+                    reg.Close();
+                    reg = null;
+                }
                 form1.RefreshTabPage(true);
             }
         

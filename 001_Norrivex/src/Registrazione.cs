@@ -242,8 +242,8 @@ namespace Norrivex
             }
             
             this.Cursor = Cursors.Default;
-            // The form is disposed before form1 is refreshed.
-            this.Dispose();
+            // The form is closed before form1 is refreshed.
+            this.Close();
             form1.RefreshTabPage(true);
         }
 

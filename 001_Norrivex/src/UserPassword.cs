@@ -81,7 +81,7 @@ namespace Norrivex
         return;
       }
       returnValue.value = true;
-      Dispose();
+      Close();
     }
 
     private void UserPassword_FormClosing(object sender, FormClosingEventArgs e)
