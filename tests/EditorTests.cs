@@ -38,45 +38,51 @@ namespace Norrivex.Tests
             {
                 Environment.CurrentDirectory = TestUtil.Programma;
                 File.Copy("online.db", "online.db.editor", true);
-                host::Norrivex.Properties.Settings s = host::Norrivex.Properties.Settings.Default;
-                string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
-                object[] valori = { "Mario", "Rossi", "mario@rossi.it", "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, true, "segreta1" };
-                utente = s.ID_user = Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
-                s.UserName = "Mario";
-                s.UserType = host::Norrivex.UserType.Generico;
-                s.DbOnline = dbOnline;
-                s.lang = "it-IT";
-                s.DllToDownload = "-";
-                using (host::Norrivex.Form1 form = new host::Norrivex.Form1 { Width = 1200, Height = 800 })
-                using (Timer timer = new Timer { Interval = 100 })
+                try
                 {
-                    form.Show();
-                    // la scheda delle fognature avvia il modulo dal suo evento Selected, come per l'utente
-                    form.tabControl.SelectedTab = form.tabControl.TabPages["tabPage2"];
-                    Application.DoEvents();
-                    main = Program.main_;
-                    proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
-                    impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
-                    HashSet<Form> viste = new HashSet<Form> { form };
-                    timer.Tick += (o, e) =>
+                    host::Norrivex.Properties.Settings s = host::Norrivex.Properties.Settings.Default;
+                    string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
+                    object[] valori = { "Mario", "Rossi", "mario@rossi.it", "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, true, "segreta1" };
+                    utente = s.ID_user = Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
+                    s.UserName = "Mario";
+                    s.UserType = host::Norrivex.UserType.Generico;
+                    s.DbOnline = dbOnline;
+                    s.lang = "it-IT";
+                    s.DllToDownload = "-";
+                    using (host::Norrivex.Form1 form = new host::Norrivex.Form1 { Width = 1200, Height = 800 })
+                    using (Timer timer = new Timer { Interval = 100 })
                     {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && viste.Add(f)).ToArray())
+                        form.Show();
+                        // la scheda delle fognature avvia il modulo dal suo evento Selected, come per l'utente
+                        form.tabControl.SelectedTab = form.tabControl.TabPages["tabPage2"];
+                        Application.DoEvents();
+                        main = Program.main_;
+                        proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
+                        impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
+                        HashSet<Form> viste = new HashSet<Form> { form };
+                        timer.Tick += (o, e) =>
                         {
-                            FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
-                            finestre.Add(testo != null ? (string)testo.GetValue(f) : f.GetType().Name);
-                            try { risposte.Dequeue()(f); }
-                            catch { f.Close(); }
+                            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && viste.Add(f)).ToArray())
+                            {
+                                FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
+                                finestre.Add(testo != null ? (string)testo.GetValue(f) : f.GetType().Name);
+                                try { risposte.Dequeue()(f); }
+                                catch { f.Close(); }
+                            }
+                        };
+                        timer.Start();
+                        try { corpo(); }
+                        finally
+                        {
+                            new ExportDLL().Delete();
+                            host::Norrivex.Modules.tab2_object = null;
                         }
-                    };
-                    timer.Start();
-                    try { corpo(); }
-                    finally
-                    {
-                        new ExportDLL().Delete();
-                        host::Norrivex.Modules.tab2_object = null;
-                        File.Copy("online.db.editor", "online.db", true);
-                        File.Delete("online.db.editor");
                     }
+                }
+                finally
+                {
+                    File.Copy("online.db.editor", "online.db", true);
+                    File.Delete("online.db.editor");
                 }
             });
         }

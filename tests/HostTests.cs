@@ -397,7 +397,13 @@ namespace Norrivex.Tests
             long id = Collega(Utente("mario@rossi.it", "segreta1", true));
             Form1 form = new Form1();
             form.Show();
-            new DataLayer().GetTableFromCmd("update Utente set ContrattoLicenza = 0 where ID = " + id);
+            using (host::System.Data.SqlClient.SqlConnection c = new host::System.Data.SqlClient.SqlConnection(DataLayer.ONLINEConnString))
+            {
+                host::System.Data.SqlClient.SqlCommand cmd = new host::System.Data.SqlClient.SqlCommand("update Utente set ContrattoLicenza = 0 where ID = @id", c);
+                cmd.Parameters.Add(new host::System.Data.SqlClient.SqlParameter("@id", id));
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
             Passo("Registrazione", f =>
             {
                 Compila(f, "it");
