@@ -150,6 +150,14 @@ namespace Norrivex.Tests
             C<Control>(o, nome).Text = testo;
         }
 
+        static void Accedi(Form f, string nome, string dominio)
+        {
+            Testo(f, "mail1", nome);
+            Testo(f, "mail2", dominio);
+            Testo(f, "mail3", "it");
+            Clic(f, "log");
+        }
+
         static long Utente(string mail, string password, bool licenza)
         {
             string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
@@ -304,13 +312,7 @@ namespace Norrivex.Tests
             long id = Utente("mario@rossi.it", "segreta1", true);
             string errore = null;
             Passo("Registrazione", f => Invoca(f, "login_LinkClicked"));
-            Passo("Login", f =>
-            {
-                Testo(f, "mail1", "Mario");
-                Testo(f, "mail2", "rossi");
-                Testo(f, "mail3", "it");
-                Clic(f, "log");
-            });
+            Passo("Login", f => Accedi(f, "Mario", "rossi"));
             Passo("UserPassword", f =>
             {
                 Testo(f, "txtPassword", "sbagliata");
@@ -340,13 +342,7 @@ namespace Norrivex.Tests
 
             messaggi.Clear();
             long id = Utente("anna@esempio.it", null, false);
-            Passo("Login", f =>
-            {
-                Testo(f, "mail1", "anna");
-                Testo(f, "mail2", "esempio");
-                Testo(f, "mail3", "it");
-                Clic(f, "log");
-            });
+            Passo("Login", f => Accedi(f, "anna", "esempio"));
             Passo("License", f => Clic(f, "btnAccept"));
             Login login = new Login(form, new Registrazione(form));
             login.ShowDialog();
@@ -369,10 +365,7 @@ namespace Norrivex.Tests
             });
             Passo("Login", f =>
             {
-                Testo(f, "mail1", "anna");
-                Testo(f, "mail2", "esempio");
-                Testo(f, "mail3", "it");
-                Clic(f, "log");
+                Accedi(f, "anna", "esempio");
                 accesso = f.Enabled;
                 Clic(f, "cancel");
                 f.Dispose();
@@ -413,13 +406,7 @@ namespace Norrivex.Tests
             C<ToolStripButton>(form, "changeUser").PerformClick();
             bool registrato = form.Enabled;
             Passo("Registrazione", f => Invoca(f, "login_LinkClicked"));
-            Passo("Login", f =>
-            {
-                Testo(f, "mail1", "mario");
-                Testo(f, "mail2", "rossi");
-                Testo(f, "mail3", "it");
-                Clic(f, "log");
-            });
+            Passo("Login", f => Accedi(f, "mario", "rossi"));
             Passo("UserPassword", f =>
             {
                 Testo(f, "txtPassword", "segreta1");
