@@ -36,20 +36,14 @@ namespace Norrivex.Tests
         {
             Exception errore = null;
             HashSet<Form> viste = new HashSet<Form>();
-            Thread t = new Thread(() =>
+            TestUtil.ConHost(host =>
             {
                 try
                 {
-                    using (Form form = new Form { Width = 1200, Height = 800 })
                     using (Timer chiudiMessaggi = new Timer { Interval = 100 })
                     using (Timer dialogo = new Timer { Interval = 100 })
                     {
-                        Panel panel = new Panel { Dock = DockStyle.Fill };
-                        form.Controls.Add(panel);
-                        form.Show();
-                        new ExportDLL().Start(panel, "ITA", false, 1);
-                        Application.DoEvents();
-                        main = (Main)panel.Controls[0];
+                        main = Program.main_;
                         calcolo = (Calcolo)main.TrovaControllo(Definizioni.calcolo);
                         proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
                         impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
@@ -82,15 +76,11 @@ namespace Norrivex.Tests
                         {
                             foreach (Form f in viste)
                                 f.Dispose();
-                            new ExportDLL().Delete();
                         }
                     }
                 }
                 catch (Exception e) { errore = errore ?? e; }
             });
-            t.SetApartmentState(ApartmentState.STA);
-            t.Start();
-            t.Join();
             if (errore != null)
                 throw new Exception(errore.Message, errore);
         }

@@ -34,26 +34,11 @@ namespace Norrivex.Tests
 
         private void ConModulo(Action corpo, bool dbOnline = false)
         {
-            TestUtil.Sta(() =>
+            TestUtil.ConHost(form =>
             {
-                Environment.CurrentDirectory = TestUtil.Programma;
-                File.Copy("online.db", "online.db.editor", true);
-                host::Norrivex.Properties.Settings s = host::Norrivex.Properties.Settings.Default;
-                string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
-                object[] valori = { "Mario", "Rossi", "mario@rossi.it", "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, true, "segreta1" };
-                utente = s.ID_user = Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
-                s.UserName = "Mario";
-                s.UserType = host::Norrivex.UserType.Generico;
-                s.DbOnline = dbOnline;
-                s.lang = "it-IT";
-                s.DllToDownload = "-";
-                using (host::Norrivex.Form1 form = new host::Norrivex.Form1 { Width = 1200, Height = 800 })
                 using (Timer timer = new Timer { Interval = 100 })
                 {
-                    form.Show();
-                    // la scheda delle fognature avvia il modulo dal suo evento Selected, come per l'utente
-                    form.tabControl.SelectedTab = form.tabControl.TabPages["tabPage2"];
-                    Application.DoEvents();
+                    utente = host::Norrivex.Properties.Settings.Default.ID_user;
                     main = Program.main_;
                     proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
                     impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
@@ -69,16 +54,9 @@ namespace Norrivex.Tests
                         }
                     };
                     timer.Start();
-                    try { corpo(); }
-                    finally
-                    {
-                        new ExportDLL().Delete();
-                        host::Norrivex.Modules.tab2_object = null;
-                        File.Copy("online.db.editor", "online.db", true);
-                        File.Delete("online.db.editor");
-                    }
+                    corpo();
                 }
-            });
+            }, dbOnline);
         }
 
 

@@ -1,7 +1,9 @@
+extern alias host;
 using System;
 using System.IO;
 using System.Reflection;
 using System.Threading;
+using System.Windows.Forms;
 
 namespace Norrivex.Tests
 {
@@ -42,6 +44,43 @@ namespace Norrivex.Tests
             t.Join();
             if (errore != null)
                 throw new Exception(errore.Message, errore);
+        }
+
+        /// <summary>
+        /// Avvia Norrivex.exe con un utente appena registrato e ne seleziona la scheda delle fognature;
+        /// corpo riceve la finestra dell'host. Poi chiude il modulo e rimette il database online com'era.
+        /// </summary>
+        internal static void ConHost(Action<Form> corpo, bool dbOnline = false)
+        {
+            Sta(() =>
+            {
+                Environment.CurrentDirectory = Programma;
+                File.Copy("online.db", "online.db.editor", true);
+                host::Norrivex.Properties.Settings s = host::Norrivex.Properties.Settings.Default;
+                string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
+                object[] valori = { "Mario", "Rossi", "mario@rossi.it", "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, true, "segreta1" };
+                s.ID_user = Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
+                s.UserName = "Mario";
+                s.UserType = host::Norrivex.UserType.Generico;
+                s.DbOnline = dbOnline;
+                s.lang = "it-IT";
+                s.DllToDownload = "-";
+                using (host::Norrivex.Form1 form = new host::Norrivex.Form1 { Width = 1200, Height = 800 })
+                {
+                    form.Show();
+                    // la scheda delle fognature avvia il modulo dal suo evento Selected, come per l'utente
+                    form.tabControl.SelectedTab = form.tabControl.TabPages["tabPage2"];
+                    Application.DoEvents();
+                    try { corpo(form); }
+                    finally
+                    {
+                        new ExportDLL().Delete();
+                        host::Norrivex.Modules.tab2_object = null;
+                        File.Copy("online.db.editor", "online.db", true);
+                        File.Delete("online.db.editor");
+                    }
+                }
+            });
         }
 
         /// <summary>
