@@ -201,6 +201,12 @@ namespace Norrivex.Tests
                 Assert.Equal(K * 6, Convert.ToDouble(nodo["nodo_portataUnitaScarico"]), 3);
                 Assert.Equal(36, Convert.ToDouble(nodo["nodo_portataTotaleApparecchiIdrosnitari"]), 3);
                 Assert.Equal(K, Convert.ToDouble(nodo["nodo_CoefficenteFrequenza"]), 3);
+
+                // riaperto, il form mostra la destinazione d'uso scelta
+                object mostrato = null;
+                suDialogo = f => mostrato = ((FormPortataNeraUnitaScarico)f).cbCoefficenteFrequenza.SelectedValue;
+                Apri("tbPortataUnitaScarico_Click");
+                Assert.Equal(K, mostrato);
             });
         }
 

@@ -32,7 +32,7 @@ namespace Norrivex.Forms
             tbUnitaScarico.Text = rwNodo["nodo_portataTotaleApparecchiIdrosnitari"].ToString();
             lbPortataNera.Text = rwNodo["nodo_portataUnitaScarico"].ToString();
             if (rwNodo["nodo_CoefficenteFrequenza"] != DBNull.Value && dt.Rows.Count > 0)
-                cbCoefficenteFrequenza.SelectedValue = Convert.ChangeType(rwNodo["nodo_CoefficenteFrequenza"], dt.Columns["codice"].DataType);
+                cbCoefficenteFrequenza.SelectedValue = Convert.ChangeType(rwNodo["nodo_CoefficenteFrequenza"].ToString(), dt.Columns["codice"].DataType);
         }
 
         private void btOk_Click(object sender, EventArgs e)
