@@ -298,16 +298,18 @@ namespace Norrivex.Tests
         }
 
         [Fact]
-        public void IlRamoInGresSiDimensiona()
+        public void IRamiSiDimensionanoConLaRigidezzaMostrata()
         {
             ConModulo(() =>
             {
-                DataRow nodo = Nodo(0, 0, 0);
+                DataRow nodo = Nodo(0, 0, 0), incrocio = Nodo(1, 1, 0);
                 Scrivi("tbAreaSottesa", "0,5", "tbCoefficenteDeflusso", "0,6", "tbTempoIngressoRete", "10", "tbPortataAltriIngressi", "2");
-                Ramo(nodo, Nodo(2, 1, 0));
+                Ramo(nodo, incrocio);
                 Scrivi("cbMateriale", "GRES", "tbLunghezza", "50", "tbPendenza", "1", "tbGradoRiempimento", "70");
+                Ramo(incrocio, Nodo(2, 2, 0));
+                Scrivi("cbMateriale", "PP", "tbLunghezza", "50", "tbPendenza", "1", "tbGradoRiempimento", "70");
                 Clic(Trova<Control>(proprieta, "pbCalcoloIdraulico"));
-                Assert.Matches(@"GRES\|NOSN\|\d", Salvato("RT_nodi", "ramo_materiale", "ramo_rigidezza", "ramo_DiametroEsterno"));
+                Assert.Matches(@"GRES\|NOSN\|\d+ .*PP\|SN8\|\d", Salvato("RT_nodi", "ramo_materiale", "ramo_rigidezza", "ramo_DiametroEsterno"));
             });
         }
 

@@ -360,7 +360,6 @@ namespace Norrivex.Controlli {
             // nothing to choose, so the combo is locked.
             if (unitaMisuraSn.Rows.Count == 1) {
                 cbSN.Text = unitaMisuraSn.Rows[0]["Descrizione"].ToString();
-                if (cbMateriale.Focused) cbSN.DataBindings["SelectedValue"].WriteValue();
                 if (unitaMisuraSn.Rows[0]["Descrizione"].ToString() == "-") cbSN.Enabled = false;
             } else {
                 // With several stiffness choices the old value is restored if the new list accepts
@@ -371,6 +370,7 @@ namespace Norrivex.Controlli {
                     } catch { }
                 }
             }
+            if (cbMateriale.Focused) cbSN.DataBindings["SelectedValue"].WriteValue();
         }
 
         /// <summary>
