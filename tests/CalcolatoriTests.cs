@@ -441,7 +441,7 @@ namespace Norrivex.Tests
         }
 
         [Fact]
-        public void IlLinkCalcolaSiVedeInOgniCalcolatore()
+        public void ILinkSiVedonoInOgniCalcolatore()
         {
             ConModulo(() =>
             {
@@ -449,14 +449,14 @@ namespace Norrivex.Tests
                 List<string> invisibili = new List<string>();
                 suDialogo = f =>
                 {
-                    LinkLabel calcola = Campo<LinkLabel>(f, "llCalcola");
-                    using (Bitmap b = new Bitmap(calcola.Width, calcola.Height))
-                    {
-                        calcola.DrawToBitmap(b, new Rectangle(Point.Empty, calcola.Size));
-                        // il testo del link è blu (LinkColor), lo sfondo del form no
-                        if (!Enumerable.Range(0, b.Width * b.Height).Select(p => b.GetPixel(p % b.Width, p / b.Width)).Any(c => c.B > 150 && c.R < 100))
-                            invisibili.Add(f.GetType().Name);
-                    }
+                    foreach (LinkLabel link in new[] { "llCalcola", "llPdf", "llStampa", "llExcel" }.SelectMany(n => f.Controls.Find(n, true).OfType<LinkLabel>()))
+                        using (Bitmap b = new Bitmap(link.Width, link.Height))
+                        {
+                            link.DrawToBitmap(b, new Rectangle(Point.Empty, link.Size));
+                            // il testo del link è blu (LinkColor), lo sfondo del form no
+                            if (!Enumerable.Range(0, b.Width * b.Height).Select(p => b.GetPixel(p % b.Width, p / b.Width)).Any(c => c.B > 150 && c.R < 100))
+                                invisibili.Add(f.GetType().Name + "." + link.Name);
+                        }
                 };
                 Apri("llDiametroDaPortata_Click");
                 Apri("llBuckling_Click");

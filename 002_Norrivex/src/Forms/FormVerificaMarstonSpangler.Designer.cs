@@ -469,31 +469,28 @@ namespace Norrivex.Forms
             // 
             llPdf.Location = new System.Drawing.Point(428, 833);
             llPdf.Name = "llPdf";
-            llPdf.Size = new System.Drawing.Size(120, 20);
+            llPdf.AutoSize = true;
             llPdf.TabIndex = 23;
             llPdf.TabStop = true;
             llPdf.Text = Norrivex.Resources.AlgoResource.ALG_RES_STR__155;
-            llPdf.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // llStampa
             // 
             llStampa.Location = new System.Drawing.Point(428, 859);
             llStampa.Name = "llStampa";
-            llStampa.Size = new System.Drawing.Size(120, 20);
+            llStampa.AutoSize = true;
             llStampa.TabIndex = 24;
             llStampa.TabStop = true;
             llStampa.Text = "Stampa";
-            llStampa.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // llExcel
             // 
             llExcel.Location = new System.Drawing.Point(428, 885);
             llExcel.Name = "llExcel";
-            llExcel.Size = new System.Drawing.Size(120, 20);
+            llExcel.AutoSize = true;
             llExcel.TabIndex = 25;
             llExcel.TabStop = true;
             llExcel.Text = Norrivex.Resources.AlgoResource.ALG_RES_STR__156;
-            llExcel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // btOk
             // 
