@@ -414,8 +414,14 @@ namespace Norrivex.Tests
             });
             Passo("License", f => Clic(f, "btnAccept"));
             C<ToolStripButton>(form, "changeUser").PerformClick();
+            bool acceduto = form.Enabled;
+            Passo("Registrazione", f => Invoca(f, "login_LinkClicked"));
+            Passo("Login", f => Accedi(f, "mario", "rossi"));
+            C<ToolStripButton>(form, "changeUser").PerformClick();
             Assert.True(registrato);
+            Assert.True(acceduto);
             Assert.True(form.Enabled);
+            Assert.Contains(Resources.already_logged, messaggi);
             Assert.Equal(id, Settings.Default.ID_user);
         }
 

@@ -60,11 +60,11 @@ namespace Norrivex {
                 if (tableId.Rows.Count > 0 && mail.Equals(tableId.Rows[0].Field<string>("email"))) {
                     MessageBox.Show(Resources.already_logged, "", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     this.Cursor = Cursors.Default;
+                    this.Close();
                     if (reg != null) {
                         reg.Close();
                         reg = null;
                     }
-                    this.Dispose();
                     return;
                 }
             }
