@@ -158,13 +158,6 @@ namespace Norrivex.Tests
             Clic(f, "log");
         }
 
-        static long Utente(string mail, string password, bool licenza)
-        {
-            string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
-            object[] valori = { "Mario", "Rossi", mail, "0123", "Lombardia", "Milano", "Designer", true, UserType.Generico, false, DateTime.Now, licenza, password };
-            return Convert.ToInt64(new DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
-        }
-
         static long Collega(long id)
         {
             Settings.Default.ID_user = id;
@@ -231,7 +224,7 @@ namespace Norrivex.Tests
         [Fact]
         public void Avvio_SplashPoiFinestraConUtenteTipoLinguaEDatabase()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", true));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             Type program = typeof(Form1).Assembly.GetType("Norrivex.Program");
             Thread t = new Thread(() => program.GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
             t.SetApartmentState(ApartmentState.STA);
@@ -309,7 +302,7 @@ namespace Norrivex.Tests
         public void Login_RifiutaPasswordErrata_InviaPasswordPerMail_PoiAccede()
         {
             Smtp();
-            long id = Utente("mario@rossi.it", "segreta1", true);
+            long id = TestUtil.Utente("mario@rossi.it", "segreta1", true);
             string errore = null;
             Passo("Registrazione", f => Invoca(f, "login_LinkClicked"));
             Passo("Login", f => Accedi(f, "Mario", "rossi"));
@@ -334,14 +327,14 @@ namespace Norrivex.Tests
         [Fact]
         public void Licenza_RifiutataAllAvvioChiude_AccettataAlLoginRegistrata()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", false));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", false));
             Passo("License", f => Clic(f, "btnClose"));
             Form1 form = new Form1();
             Assert.True(form.exit);
             Assert.Equal(new[] { Resources.acceptNewLicense, Resources.EsciNoLicenza, Resources.NoLicenzaNoAccesso + Environment.NewLine + Resources.ProgrammaTerminato }, messaggi);
 
             messaggi.Clear();
-            long id = Utente("anna@esempio.it", null, false);
+            long id = TestUtil.Utente("anna@esempio.it", null, false);
             Passo("Login", f => Accedi(f, "anna", "esempio"));
             Passo("License", f => Clic(f, "btnAccept"));
             Login login = new Login(form, new Registrazione(form));
@@ -354,7 +347,7 @@ namespace Norrivex.Tests
         [Fact]
         public void Licenza_RifiutataAlLogin_AccessoRestaUsabile()
         {
-            Utente("anna@esempio.it", "segreta1", false);
+            TestUtil.Utente("anna@esempio.it", "segreta1", false);
             bool accesso = false, registrazione = false;
             Passo("Registrazione", f =>
             {
@@ -387,7 +380,7 @@ namespace Norrivex.Tests
         public void CambiaUtente_RegistraPoiAccede_FinestraPrincipaleUsabile()
         {
             Smtp();
-            long id = Collega(Utente("mario@rossi.it", "segreta1", true));
+            long id = Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             Form1 form = new Form1();
             form.Show();
             using (host::System.Data.SqlClient.SqlConnection c = new host::System.Data.SqlClient.SqlConnection(DataLayer.ONLINEConnString))
@@ -428,7 +421,7 @@ namespace Norrivex.Tests
         [Fact]
         public void Avvio_UtenteSalvatoSenzaTabellaUtente_ChiedeRegistrazione()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", false));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", false));
             new DataLayer().GetTableFromCmd("drop table Utente");
             Passo("Registrazione", f => f.Close());
             Form1 form = new Form1();
@@ -439,7 +432,7 @@ namespace Norrivex.Tests
         [Fact]
         public void Lingua_SalvataConMessaggioDiRiavvio_UsataAlProssimoAvvio()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", true));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             Form1 form = new Form1();
             C<ToolStripComboBox>(form, "sel_language").SelectedItem = Resources.lang_ita;
             Assert.Equal(new[] { Resources.restart_norrivex }, messaggi);
@@ -455,7 +448,7 @@ namespace Norrivex.Tests
         [Fact]
         public void Database_PassaOnlineEOffline_SenzaServerTornaOffline()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", true));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             Settings.Default.DbOnline = false;
             Form1 form = new Form1();
             ToolStripComboBox db = C<ToolStripComboBox>(form, "comboDB");
@@ -479,7 +472,7 @@ namespace Norrivex.Tests
         public void DatiUtente_MostraAggiornaInviaPasswordLicenzaEDisabilita()
         {
             Smtp();
-            long id = Collega(Utente("mario@rossi.it", "segreta1", true));
+            long id = Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             Form1 form = new Form1();
             form.Show();
             form.tabControl.SelectedTab = C<TabPage>(form, "tabPage8");
@@ -513,7 +506,7 @@ namespace Norrivex.Tests
         [Fact]
         public void ModuloFognature_VersioneNuovaChiedeAggiornamento_AltrimentiCaricatoDaExportDLL()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", true));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             risposta = DialogResult.No;
             new DataLayer().GetTableFromCmd("update InfoDLL set Versione = '9.0.0.0' where NomeDll = 'Fognature'");
             Form1 form = new Form1();
@@ -534,7 +527,7 @@ namespace Norrivex.Tests
         [Fact]
         public void ModuloAssente_PannelloDiDownload_ScaricatoAlProssimoAvvio()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", true));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             string sito = Path.Combine(Path.GetTempPath(), "nrx-sito-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(sito);
             File.Copy("Fognature.dll", Path.Combine(sito, "Pannelli_radianti.dll"));
@@ -589,7 +582,7 @@ namespace Norrivex.Tests
         [Fact]
         public void PulsanteUtente_MostraIDatiDellUtente()
         {
-            Collega(Utente("mario@rossi.it", "segreta1", true));
+            Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             string dati = null;
             Passo("DataUser", f =>
             {

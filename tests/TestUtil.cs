@@ -47,6 +47,16 @@ namespace Norrivex.Tests
         }
 
         /// <summary>
+        /// Registra Mario Rossi nel database online con la stored procedure del programma e ne restituisce l'ID.
+        /// </summary>
+        internal static long Utente(string mail, string password, bool licenza)
+        {
+            string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
+            object[] valori = { "Mario", "Rossi", mail, "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, licenza, password };
+            return Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
+        }
+
+        /// <summary>
         /// Avvia Norrivex.exe con un utente appena registrato e ne seleziona la scheda delle fognature;
         /// corpo riceve la finestra dell'host. Poi chiude il modulo e rimette il database online com'era.
         /// </summary>
@@ -59,9 +69,7 @@ namespace Norrivex.Tests
                 try
                 {
                     host::Norrivex.Properties.Settings s = host::Norrivex.Properties.Settings.Default;
-                    string[] nomi = { "@nome", "@cognome", "@email", "@telefono", "@regione", "@provincia", "@attivita", "@paese", "@tipo", "@Disabilitato", "@DataReg", "@contrattoLicenza", "@Password" };
-                    object[] valori = { "Mario", "Rossi", "mario@rossi.it", "0123", "Lombardia", "Milano", "Designer", true, host::Norrivex.UserType.Generico, false, DateTime.Now, true, "segreta1" };
-                    s.ID_user = Convert.ToInt64(new host::Norrivex.DataLayer().ExStoreProcedure("AddUser_WithPassword", nomi, valori).Rows[0]["ID"]);
+                    s.ID_user = Utente("mario@rossi.it", "segreta1", true);
                     s.UserName = "Mario";
                     s.UserType = host::Norrivex.UserType.Generico;
                     s.DbOnline = dbOnline;
