@@ -40,25 +40,13 @@ namespace Norrivex.Tests
             {
                 try
                 {
-                    using (Timer chiudiMessaggi = new Timer { Interval = 100 })
+                    using (Timer chiudiMessaggi = TestUtil.ChiudiMessaggi(messaggi))
                     using (Timer dialogo = new Timer { Interval = 100 })
                     {
                         main = Program.main_;
                         calcolo = (Calcolo)main.TrovaControllo(Definizioni.calcolo);
                         proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
                         impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
-                        chiudiMessaggi.Tick += (s, e) =>
-                        {
-                            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                            {
-                                FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
-                                if (testo != null)
-                                {
-                                    messaggi.Add((string)testo.GetValue(f));
-                                    f.Close();
-                                }
-                            }
-                        };
                         dialogo.Tick += (s, e) =>
                         {
                             Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && x.GetType().Namespace == "Norrivex.Forms" && viste.Add(x));
@@ -69,7 +57,6 @@ namespace Norrivex.Tests
                             if (f.Visible && f.DialogResult == DialogResult.None) f.Close();
                             dialogo.Start();
                         };
-                        chiudiMessaggi.Start();
                         dialogo.Start();
                         try { corpo(); }
                         finally

@@ -43,7 +43,7 @@ namespace Norrivex.Tests
             TestUtil.Sta(() =>
             {
                 using (Form form = new Form { Width = 1200, Height = 800 })
-                using (Timer chiudiMessaggi = new Timer { Interval = 100 })
+                using (Timer chiudiMessaggi = TestUtil.ChiudiMessaggi(messaggi))
                 using (Timer chiudiRisultati = new Timer { Interval = 100 })
                 {
                     Panel panel = new Panel { Dock = DockStyle.Fill };
@@ -55,18 +55,6 @@ namespace Norrivex.Tests
                     calcolo = (Calcolo)main.TrovaControllo(Definizioni.calcolo);
                     proprieta = (Proprietà)main.TrovaControllo(Definizioni.proprietà);
                     impianto = (Impianto)main.TrovaControllo(Definizioni.impiantoDRALENOR);
-                    chiudiMessaggi.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        {
-                            FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
-                            if (testo != null)
-                            {
-                                messaggi.Add((string)testo.GetValue(f));
-                                f.Close();
-                            }
-                        }
-                    };
                     chiudiRisultati.Tick += (s, e) =>
                     {
                         foreach (RisultatiSewer f in Application.OpenForms.OfType<RisultatiSewer>().Where(f => f.Visible).ToArray())
@@ -77,7 +65,6 @@ namespace Norrivex.Tests
                             f.Close();
                         }
                     };
-                    chiudiMessaggi.Start();
                     chiudiRisultati.Start();
                     try { corpo(); }
                     finally { new ExportDLL().Delete(); }

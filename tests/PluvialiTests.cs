@@ -39,26 +39,13 @@ namespace Norrivex.Tests
             TestUtil.Sta(() =>
             {
                 using (Form form = new Form { Width = 1000, Height = 700 })
-                using (Timer chiudiMessaggi = new Timer { Interval = 100 })
+                using (Timer chiudiMessaggi = TestUtil.ChiudiMessaggi(messaggi))
                 {
                     Panel panel = new Panel { Dock = DockStyle.Fill };
                     form.Controls.Add(panel);
                     form.Show();
                     new ExportDLL().Start(panel, "ITA", false, 1);
                     main = (Main)panel.Controls[0];
-                    chiudiMessaggi.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
-                        {
-                            FieldInfo testo = f.GetType().GetField("msgbox_text", Privato);
-                            if (testo != null)
-                            {
-                                messaggi.Add((string)testo.GetValue(f));
-                                f.Close();
-                            }
-                        }
-                    };
-                    chiudiMessaggi.Start();
                     try
                     {
                         MostraPluviali();

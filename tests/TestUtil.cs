@@ -1,6 +1,8 @@
 extern alias host;
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -95,6 +97,28 @@ namespace Norrivex.Tests
                     File.Delete("online.db.editor");
                 }
             });
+        }
+
+        /// <summary>
+        /// Un timer avviato che chiude ogni MessageBox aperto e ne annota il testo in messaggi.
+        /// </summary>
+        internal static System.Windows.Forms.Timer ChiudiMessaggi(List<string> messaggi)
+        {
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo testo = f.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (testo != null)
+                    {
+                        messaggi.Add((string)testo.GetValue(f));
+                        f.Close();
+                    }
+                }
+            };
+            timer.Start();
+            return timer;
         }
 
         /// <summary>
