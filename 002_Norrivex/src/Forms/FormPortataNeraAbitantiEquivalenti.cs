@@ -37,7 +37,7 @@ namespace Norrivex.Forms
             tbPortataNeraMedia.Text = rwNodo["nodo_PortataNeraMedia"].ToString();
             lbPortataNera.Text = rwNodo["nodo_portataAbitantiEquivalenti"].ToString();
             if (rwNodo["nodo_DotazioneIdrica"] != DBNull.Value && dt.Rows.Count > 0)
-                cbDotazioneIdrica.SelectedValue = Convert.ChangeType(rwNodo["nodo_DotazioneIdrica"], dt.Columns["codice"].DataType);
+                cbDotazioneIdrica.SelectedValue = Convert.ChangeType(rwNodo["nodo_DotazioneIdrica"].ToString(), dt.Columns["codice"].DataType);
         }
 
         private bool Richiesto(Control ctrl, bool vuoto)
