@@ -149,7 +149,7 @@ namespace Norrivex.Tests
                     form.tbNumeroAbitantiEquivalenti.Text = "1200";
                     Scegli(form.cbDotazioneIdrica);
                     D = Valore(form.cbDotazioneIdrica);
-                    form.tbCoefficenteAfflussoRete.Text = "0,8";
+                    form.tbCoefficenteAfflussoRete.Text = "0.8";
                     form.tbCoefficentePuntaGiornaliero.Text = "1,5";
                     form.tbCoefficentePuntaOrario.Text = "2";
                     Clic(Campo<Button>(form, "btOk"));
@@ -163,6 +163,7 @@ namespace Norrivex.Tests
                 Assert.Equal(D, Convert.ToDouble(nodo["nodo_DotazioneIdrica"]), 3);
                 Assert.Equal(1200, Convert.ToDouble(nodo["nodo_numeroAbitantiEquivalenti"]), 3);
                 Assert.Equal(2, Convert.ToDouble(nodo["nodo_CoefficentePuntaOrario"]), 3);
+                Assert.Equal(0.8, Convert.ToDouble(nodo["nodo_CoefficenteAfflussoRete"]), 3);
             });
         }
 
@@ -176,7 +177,7 @@ namespace Norrivex.Tests
                 suDialogo = f =>
                 {
                     FormPortataNeraUnitaScarico form = (FormPortataNeraUnitaScarico)f;
-                    form.tbUnitaScarico.Text = "36";
+                    form.tbUnitaScarico.Text = "30.25";
                     Clic(Campo<Button>(form, "btOk"));
                     Scegli(form.cbCoefficenteFrequenza, form.cbCoefficenteFrequenza.Items.Count - 1);
                     K = Valore(form.cbCoefficenteFrequenza);
@@ -185,8 +186,8 @@ namespace Norrivex.Tests
                 Apri("tbPortataUnitaScarico_Click");
 
                 Assert.Equal(new[] { TestUtil.Testo("ALG_RES_STR__120") }, messaggi);
-                Assert.Equal(K * 6, Convert.ToDouble(nodo["nodo_portataUnitaScarico"]), 3);
-                Assert.Equal(36, Convert.ToDouble(nodo["nodo_portataTotaleApparecchiIdrosnitari"]), 3);
+                Assert.Equal(K * 5.5, Convert.ToDouble(nodo["nodo_portataUnitaScarico"]), 3);
+                Assert.Equal(30.25, Convert.ToDouble(nodo["nodo_portataTotaleApparecchiIdrosnitari"]), 3);
                 Assert.Equal(K, Convert.ToDouble(nodo["nodo_CoefficenteFrequenza"]), 3);
 
                 // riaperto, il form mostra la destinazione d'uso scelta

@@ -736,11 +736,11 @@ namespace Norrivex.Controlli {
 
                 tbPortataAbitantiEquivalenti.Text = form.fPortataNera.ToString();
                 tbDotazioneIdrica.Text = form.cbDotazioneIdrica.Valore.ToString();
-                tbCoefficenteAfflussoRete.Text = form.tbCoefficenteAfflussoRete.Text;
-                tbCoefficentePuntaGiornaliero.Text = form.tbCoefficentePuntaGiornaliero.Text;
-                tbCoefficentePuntaOriario.Text = form.tbCoefficentePuntaOrario.Text;
+                tbCoefficenteAfflussoRete.Text = form.tbCoefficenteAfflussoRete.Valore.ToString();
+                tbCoefficentePuntaGiornaliero.Text = form.tbCoefficentePuntaGiornaliero.Valore.ToString();
+                tbCoefficentePuntaOriario.Text = form.tbCoefficentePuntaOrario.Valore.ToString();
                 tbPortataNeraMedia.Text = form.tbPortataNeraMedia.Text;
-                tbNumeroAbitantiEquivalenti.Text = form.tbNumeroAbitantiEquivalenti.Text;
+                tbNumeroAbitantiEquivalenti.Text = form.tbNumeroAbitantiEquivalenti.Valore.ToString();
                 
                 // ValidateChildren() checks only selectable controls, and a hidden control is not
                 // selectable. That is why the boxes were made visible above. Validation is what
@@ -769,7 +769,7 @@ namespace Norrivex.Controlli {
                 tbCoefficenteFrequenza.Visible = true;
                 
                 tbPortataUnitaScarico.Text = form.fPortataNera.ToString();
-                tbTotaleApparecchiIdrosanitari.Text = form.tbUnitaScarico.Text;
+                tbTotaleApparecchiIdrosanitari.Text = form.tbUnitaScarico.Valore.ToString();
                 tbCoefficenteFrequenza.Text = form.cbCoefficenteFrequenza.Valore.ToString();
 
                 this.ValidateChildren();
