@@ -168,6 +168,17 @@ namespace Norrivex.Tests
             return id;
         }
 
+        static void Online(string sql, string nome, object valore)
+        {
+            using (host::System.Data.SqlClient.SqlConnection c = new host::System.Data.SqlClient.SqlConnection(DataLayer.ONLINEConnString))
+            {
+                host::System.Data.SqlClient.SqlCommand cmd = new host::System.Data.SqlClient.SqlCommand(sql, c);
+                cmd.Parameters.Add(new host::System.Data.SqlClient.SqlParameter(nome, valore));
+                c.Open();
+                cmd.ExecuteNonQuery();
+            }
+        }
+
         static DataRow Riga(long id)
         {
             return new DataLayer().GetUser(id).Rows[0];
@@ -383,13 +394,7 @@ namespace Norrivex.Tests
             long id = Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             Form1 form = new Form1();
             form.Show();
-            using (host::System.Data.SqlClient.SqlConnection c = new host::System.Data.SqlClient.SqlConnection(DataLayer.ONLINEConnString))
-            {
-                host::System.Data.SqlClient.SqlCommand cmd = new host::System.Data.SqlClient.SqlCommand("update Utente set ContrattoLicenza = 0 where ID = @id", c);
-                cmd.Parameters.Add(new host::System.Data.SqlClient.SqlParameter("@id", id));
-                c.Open();
-                cmd.ExecuteNonQuery();
-            }
+            Online("update Utente set ContrattoLicenza = 0 where ID = @id", "@id", id);
             Passo("Registrazione", f =>
             {
                 Compila(f, "it");
@@ -411,10 +416,21 @@ namespace Norrivex.Tests
             Passo("Registrazione", f => Invoca(f, "login_LinkClicked"));
             Passo("Login", f => Accedi(f, "mario", "rossi"));
             C<ToolStripButton>(form, "changeUser").PerformClick();
+            bool rientrato = form.Enabled;
+            Online("update Procedure set Testo = 'select * from Utente where 0' where Nome = @nome", "@nome", "AddUser_WithPassword");
+            Passo("Registrazione", f =>
+            {
+                Compila(f, "com");
+                C<CheckBox>(f, "checkLicense").Checked = true;
+                Clic(f, "register");
+            });
+            C<ToolStripButton>(form, "changeUser").PerformClick();
             Assert.True(registrato);
             Assert.True(acceduto);
+            Assert.True(rientrato);
             Assert.True(form.Enabled);
             Assert.Contains(Resources.already_logged, messaggi);
+            Assert.Equal(Resources.reg_failed, messaggi.Last());
             Assert.Equal(id, Settings.Default.ID_user);
         }
 

@@ -126,9 +126,10 @@ namespace Norrivex
 
             // Connect to online database
             SqlConnection Conn = Form1.ConnectToDB(DataLayer.ONLINEConnString);
-            // A null connection ends the registration and disposes the form.
+            // A null connection ends the registration and closes the form without the closing question.
             if (Conn == null) {
-                Dispose();
+                Hide();
+                Close();
                 this.Cursor = Cursors.Default;
                 return;
             }
@@ -189,13 +190,14 @@ namespace Norrivex
                                               DateTime.Now, true, pwd};
 
             System.Data.DataTable dtUserResult = FormManag.ExStoreProcedure("AddUser_WithPassword", p1, p2); // add user
-            // An empty result means no user row came back. The form is disposed without touching
-            // Settings.
+            // An empty result means no user row came back. The form is closed without touching
+            // Settings or asking the closing question.
             if (dtUserResult.Rows.Count == 0)
             {
                 MessageBox.Show(Properties.Resources.reg_failed, "", MessageBoxButtons.OK, MessageBoxIcon.Stop); 
                 this.Cursor = Cursors.Default;
-                this.Dispose();
+                this.Hide();
+                this.Close();
                 return;
             }
             Conn.Close(); // Close connection
