@@ -168,12 +168,14 @@ namespace Norrivex.Tests
             return id;
         }
 
-        static void Online(string sql, string nome, object valore)
+        // parametri: nome, valore, nome, valore…
+        static void Online(string sql, params object[] parametri)
         {
             using (host::System.Data.SqlClient.SqlConnection c = new host::System.Data.SqlClient.SqlConnection(DataLayer.ONLINEConnString))
             {
                 host::System.Data.SqlClient.SqlCommand cmd = new host::System.Data.SqlClient.SqlCommand(sql, c);
-                cmd.Parameters.Add(new host::System.Data.SqlClient.SqlParameter(nome, valore));
+                for (int i = 0; i < parametri.Length; i += 2)
+                    cmd.Parameters.Add(new host::System.Data.SqlClient.SqlParameter((string)parametri[i], parametri[i + 1]));
                 c.Open();
                 cmd.ExecuteNonQuery();
             }
@@ -417,7 +419,7 @@ namespace Norrivex.Tests
             Passo("Login", f => Accedi(f, "mario", "rossi"));
             C<ToolStripButton>(form, "changeUser").PerformClick();
             bool rientrato = form.Enabled;
-            Online("update Procedure set Testo = 'select * from Utente where 0' where Nome = @nome", "@nome", "AddUser_WithPassword");
+            Online("update Procedure set Testo = @testo where Nome = @nome", "@testo", "select * from Utente where 0", "@nome", "AddUser_WithPassword");
             Passo("Registrazione", f =>
             {
                 Compila(f, "com");
