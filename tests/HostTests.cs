@@ -526,7 +526,7 @@ namespace Norrivex.Tests
         {
             Collega(TestUtil.Utente("mario@rossi.it", "segreta1", true));
             risposta = DialogResult.No;
-            new DataLayer().GetTableFromCmd("update InfoDLL set Versione = '9.0.0.0' where NomeDll = 'Fognature'");
+            Online("update InfoDLL set Versione = @versione where NomeDll = 'Fognature'", "@versione", "9.0.0.0");
             Form1 form = new Form1();
             form.Show();
             TabPage tab2 = C<TabPage>(form, "tabPage2");
@@ -534,7 +534,12 @@ namespace Norrivex.Tests
             form.tabControl.SelectedTab = tab2;
             Assert.Equal(Resources.update_module, pannello.Controls[0].Controls["messaggio"].Text);
 
-            new DataLayer().GetTableFromCmd("update InfoDLL set Versione = '1.0.0.0' where NomeDll = 'Fognature'");
+            Online("update InfoDLL set Versione = @versione where NomeDll = 'Fognature'", "@versione", "1.1");
+            form.tabControl.SelectedIndex = 0;
+            form.tabControl.SelectedTab = tab2;
+            Assert.Equal(Resources.update_module, pannello.Controls.Cast<Control>().Last().Controls["messaggio"].Text);
+
+            Online("update InfoDLL set Versione = @versione where NomeDll = 'Fognature'", "@versione", "1.0.0.0");
             form.tabControl.SelectedIndex = 0;
             form.tabControl.SelectedTab = tab2;
             Assert.Equal("Main", pannello.Controls.Cast<Control>().Last().GetType().Name);

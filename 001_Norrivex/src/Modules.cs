@@ -57,23 +57,13 @@ namespace Norrivex
                 string DllVersion = assembly.GetName().Version.ToString();
 
                 string[] vers = DbVersion.Split('.');
-                DbVersion = "";
-                foreach (var item in vers)
-                {
-                    DbVersion += item;
-                }
 
                 string[] dllvers = DllVersion.Split('.');
-                DllVersion = "";
-                foreach (var item in dllvers)
-                {
-                    DllVersion += item;
-                }
 
                 // Only a database version higher than the loaded assembly's fails the check; an
-                // equal or lower one passes. A non-numeric or too-long joined string makes
-                // Convert.ToInt32 throw.
-                if (Convert.ToInt32(DbVersion) > Convert.ToInt32(DllVersion))
+                // equal or lower one passes. Parts are compared one by one as numbers, a missing
+                // part counting as zero. A non-numeric or too-long part makes Convert.ToInt32 throw.
+                if (CompareVersionParts(vers, dllvers) > 0)
                 {
                     return false;
                 }
@@ -87,6 +77,19 @@ namespace Norrivex
                 // Offline, or with the online database disabled, every version is accepted.
                 return true;
             }
+        }
+
+        private static int CompareVersionParts(string[] a, string[] b)
+        {
+            int n = Math.Max(a.Length, b.Length);
+            for (int i = 0; i < n; i++)
+            {
+                int x = i < a.Length ? Convert.ToInt32(a[i]) : 0;
+                int y = i < b.Length ? Convert.ToInt32(b[i]) : 0;
+                if (x != y)
+                    return x.CompareTo(y);
+            }
+            return 0;
         }
     }
 }
