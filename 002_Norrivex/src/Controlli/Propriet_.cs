@@ -965,8 +965,8 @@ namespace Norrivex.Controlli {
         /// Passando una riga di un nodo (inteso fine di un ramo) viene restituito il ramo/i ad esso afferenti
         /// </summary>
         public DataRow[] Get_RamiPadre_da_Nodo(string guidNodo) {
-            // With no incoming branch the filter stays empty, and rete.Select("") returns every
-            // current row of the table, not an empty array.
+            // With no incoming branch the filter stays empty and an empty array is returned,
+            // since rete.Select("") would return every current row of the table.
             DataRow[] rw = rami.Select("coddopo = '" + guidNodo + "'");
             string ss = string.Empty;
             for (int i = 0; i < rw.Length; i++) {
@@ -977,7 +977,7 @@ namespace Norrivex.Controlli {
                 // 'b' OR" becomes " guid = 'a' OR guid = 'b' ".
                 ss = ss.TrimEnd('O', 'R');
             }
-            DataRow[] rwRami = rete.Select(ss);
+            DataRow[] rwRami = string.IsNullOrEmpty(ss) ? new DataRow[0] : rete.Select(ss);
             return rwRami;
         }        
         #endregion
