@@ -378,11 +378,12 @@ public class DataLayer
 
                     OleDbCommand comm = new OleDbCommand(command, conn);
 
-                    // Null cells are skipped. A null key value therefore leaves a placeholder
-                    // without a value, and the query fails into the empty result.
+                    // Only key cells are bound, and null cells are skipped. A null key value
+                    // therefore leaves a placeholder without a value, and the query fails into the
+                    // empty result.
                     foreach (DataColumn clm in tab.Columns)
                     {
-                        if (tab.Rows[0][clm] != DBNull.Value)
+                        if (tab.Rows[0][clm] != DBNull.Value && Array.IndexOf(tab.PrimaryKey, clm) >= 0)
                         {
                             OleDbParameter prm = new OleDbParameter("@" + clm.ColumnName.Replace('-', '_'), tab.Rows[0][clm]);
                             comm.Parameters.Add(prm);
@@ -455,7 +456,7 @@ public class DataLayer
 
     /// <summary>
     /// Upsert: for each row, GetPutCommand picks UPDATE or INSERT depending on whether the key
-    /// already exists. Parameters are then bound in column order for either statement.
+    /// already exists. Parameters are then bound in the placeholder order of that statement.
     /// </summary>
     public void PutRows(System.Data.DataTable tab)
     {
@@ -467,10 +468,27 @@ public class DataLayer
                 // The choice is made per row because one table can mix new and existing keys.
                 string command = GetPutCommand(tab, rw);
                 OleDbCommand comm = new OleDbCommand(command, conn);
+                // An UPDATE lists the SET columns before the key columns of its WHERE clause.
+                bool aggiorna = command.StartsWith("UPDATE");
                 foreach (DataColumn clm in tab.Columns)
                 {
+                    if (aggiorna && Array.IndexOf(tab.PrimaryKey, clm) >= 0)
+                    {
+                        continue;
+                    }
                     OleDbParameter prm = new OleDbParameter("@" + clm.ColumnName.Replace('-', '_'), rw[clm]);
                     comm.Parameters.Add(prm);
+                }
+                if (aggiorna)
+                {
+                    foreach (DataColumn clm in tab.Columns)
+                    {
+                        if (Array.IndexOf(tab.PrimaryKey, clm) >= 0)
+                        {
+                            OleDbParameter prm = new OleDbParameter("@" + clm.ColumnName.Replace('-', '_'), rw[clm]);
+                            comm.Parameters.Add(prm);
+                        }
+                    }
                 }
                 comm.ExecuteNonQuery();
             }
@@ -488,7 +506,7 @@ public class DataLayer
 
         foreach (DataColumn col in tab.PrimaryKey)
         {
-            sb.Append(String.Format("{0} = @{1} AND",
+            sb.Append(String.Format(" {0} = @{1} AND",
             col.ColumnName, col.ColumnName.Replace('-', '_')));
         }
 
