@@ -343,7 +343,8 @@ namespace Norrivex.Forms
                 Proprietà proprieta = (Proprietà)this.TrovaControllo(Definizioni.proprietà);
                 // The network has to be written into the working database before compacting,
                 // otherwise the saved file would miss the latest edits.
-                proprieta.SalvaRete();
+                if (proprieta != null)
+                    proprieta.SalvaRete();
 
                 DataLayer data = new DataLayer(fileName);
                 // The temporary working database is compacted into the chosen path. The working
