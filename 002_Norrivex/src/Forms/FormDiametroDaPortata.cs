@@ -26,6 +26,7 @@ namespace Norrivex.Forms
             cbMateriale.DisplayMember = "Descrizione";
             cbMateriale.ValueMember = "Codice";
             cbMateriale.DataSource = materiale;
+            cbMateriale.SelectedIndex = -1;
 
             DataLayer dataLayer = new DataLayer(fileName);
             this.diametriInterni = dataLayer.GetDiametri();
